@@ -1,0 +1,9 @@
+/// <summary>
+/// Size choices numbered 0 to 3: small, medium, tall and standard.
+/// </summary>
+public enum AN_PlusBtnSize  {
+		SIZE_SMALL   = 0,
+		SIZE_MEDIUM   = 1,
+		SIZE_TALL   = 2,    
+		SIZE_STANDARD   = 3
+}

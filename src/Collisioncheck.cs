@@ -1,0 +1,19 @@
+/*
+ * When the bike stops touching a Bridge-tagged object, that object becomes a falling physics body.
+ */
+using UnityEngine;
+
+public class Collisioncheck : MonoBehaviour {
+	
+	// Update is called once per frame
+	void Update () {
+	}
+	void OnCollisionExit(Collision col) {
+		if (col.gameObject.tag == "Bridge"){
+			col.gameObject.rigidbody.useGravity = true;
+			col.gameObject.rigidbody.isKinematic = false;
+			
+		}
+	}
+	
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class ScenarioTrigger : MonoBehaviour {
+	public ScenarioTrigger()
+	{
+	}
+}

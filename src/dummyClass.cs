@@ -1,0 +1,21 @@
+/*
+ * Prints the absolute difference of two integers, returned as decimal; for 68 and 13 it prints 55.
+ */
+using UnityEngine;
+
+public class dummyClass : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () { 
+		print (FindDifference (68, 13));
+
+	}
+	public decimal FindDifference (int nr1,int nr2) {
+		
+		return (decimal)Mathf.Abs (nr1 - nr2);
+	}
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}
