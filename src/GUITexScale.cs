@@ -34,4 +34,13 @@ class Guitexscale : MonoBehaviour {
 		ydashfun(minscreen,xdashval);
 		zfun();
 	}
+	/// <summary>
+	/// Finds the named object's GUITexture and fits it as Texscale fits a child.
+	/// </summary>
+	public static GUITexture FindAndFit(string name){
+		GUITexture texture = GameObject.Find(name).guiTexture;
+		buttoncalculations(texture.pixelInset.width, texture.pixelInset.height, 1280, 720);
+		texture.pixelInset = new Rect (0, 0,Screen.width / ydashval, Screen.width / zval);
+		return texture;
+	}
 }

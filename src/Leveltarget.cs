@@ -226,7 +226,7 @@ public class Leveltarget : MonoBehaviour {
 			
 			skipIt=true;
 			
-			if(!mute.mute1)
+			if(!Menu.Ismute)
 			{
 			AudioListener.volume=1;
 			}
@@ -237,7 +237,7 @@ public class Leveltarget : MonoBehaviour {
 		Application.LoadLevel("Menu");	
 		Time.timeScale=1;	
 		
-			if(!mute.mute1)
+			if(!Menu.Ismute)
 			{
 			AudioListener.volume=1;
 			}
@@ -248,7 +248,7 @@ public class Leveltarget : MonoBehaviour {
 			Application.LoadLevel("Menu");	
 			Time.timeScale=1;	
 		
-			if(!mute.mute1)
+			if(!Menu.Ismute)
 			{
 			AudioListener.volume=1;
 			}
@@ -267,7 +267,7 @@ public class Leveltarget : MonoBehaviour {
 			
 			Time.timeScale=1;
 			
-			if(!mute.mute1)
+			if(!Menu.Ismute)
 			{
 			AudioListener.volume=1;	
 			}
@@ -295,7 +295,7 @@ public class Leveltarget : MonoBehaviour {
 			GameObject.Find("Controls").transform.position=new Vector3(0,0,0);
 			
 			
-			if(!mute.mute1)
+			if(!Menu.Ismute)
 			{
 			AudioListener.volume=1;	
 			}

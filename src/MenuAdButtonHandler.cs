@@ -16,7 +16,7 @@ public class MenuAdButtonHandler : MonoBehaviour
         }
 	}
 	void Update () {
-        if (IGamesAdsManager.Instance.IsMoreGamesShowing || IGamesAdsManager.Instance.IsExitShowing)
+        if (DaldaLorAdsManager.Instance.IsMoreGamesShowing || DaldaLorAdsManager.Instance.IsExitShowing)
         {
             return;
         }
@@ -28,11 +28,11 @@ public class MenuAdButtonHandler : MonoBehaviour
 				if (Input.GetMouseButtonDown(0)) {
 					if(hit.collider.gameObject == MenuAd) {
 						BribeviaDebug.Log ("MenuAd Clicked");
-						IGamesAdsManager.Instance.LoadMarketURL();
+						DaldaLorAdsManager.Instance.LoadMarketURL();
 					}else if(hit.collider.gameObject == CloseButton){
 						BribeviaDebug.Log ("Closed Menu Ad");
 						this.gameObject.SetActive(false);
-						IGamesAdsManager.Instance.CloseMenuAd();
+						DaldaLorAdsManager.Instance.CloseMenuAd();
 					}
 				}
 			}

@@ -180,7 +180,7 @@ public class Menu_Vallavex : MonoBehaviour
 		if(GameObject.Find("Noads").guiTexture.GetScreenRect().Contains(position))
 		{
 			print("noads");
-            GoogleIAB.purchaseProduct(IGamesInApps.Instance.allSkus[0]);
+            GoogleIAB.purchaseProduct(DaldaLorInApps.Instance.allSkus[0]);
             
 		}
 		if(GameObject.Find("rateus").guiTexture.GetScreenRect().Contains(position))

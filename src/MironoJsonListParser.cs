@@ -45,7 +45,7 @@ public class MironoJsonListParser : MonoBehaviour {
 
     
 	public static void getAllUserLevelData () {
-		mee.StartCoroutine("getTopLevelsList");
+		mee.StartCoroutine(mee.getTopLevelsList(0));
 	}
 	
 	IEnumerator getTopLevelsList(int nm) {

@@ -13,7 +13,7 @@ public class fittext : MonoBehaviour
 				name += "a_"+transform.parent.name;
 			}
 		}
-		aa = GUIItils.FindAndFit(name);
+		aa = Guitexscale.FindAndFit(name);
 	}
 	 
 }

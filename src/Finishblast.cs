@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Finishblast : MonoBehaviour {
+
+	public static bool isfinished;
+}
