@@ -45,6 +45,7 @@ public class MironoJsonListParser : MonoBehaviour {
 
     
 	public static void getAllUserLevelData () {
+		mee.hundredCounter=0;
 		mee.StartCoroutine(mee.getTopLevelsList(0));
 	}
 	

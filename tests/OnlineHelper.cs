@@ -1,0 +1,67 @@
+using System;
+using System.IO;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using UnityEngine;
+
+/// <summary>
+/// Part D's shared test code: the levels server stand-in, reached by the engine's WWW through
+/// http_proxy; frames pumped while downloads run; the console read back; a main camera.
+/// </summary>
+static class Online
+{
+	public static readonly LevelsServer Server = new LevelsServer();
+
+	// The engine's one HttpClient reads http_proxy when its first request goes out: set it
+	// as the test assembly loads, before any WWW is made.
+	[ModuleInitializer]
+	internal static void ProxyToStandIn()
+	{
+		Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + Server.Start());
+	}
+
+	/// <summary>A fresh engine and the server serving its data file.</summary>
+	public static void Reset()
+	{
+		Engine.Reset();
+		Server.Load(LevelsServer.DefaultData);
+		Server.Body = null;
+		Server.Status = 200;
+		Server.Asked.Clear();
+	}
+
+	public static string List(int need) { return "/stuntman3d/list_new.php?need=" + need; }
+
+	/// <summary>Frames, with short sleeps, until done (five seconds at most), then 20 more.</summary>
+	public static void Pump(Func<bool> done)
+	{
+		DateTime limit = DateTime.Now.AddSeconds(5);
+		while (!done() && DateTime.Now < limit) { Engine.Step(); Thread.Sleep(5); }
+		for (int i = 0; i < 20; i++) { Engine.Step(); Thread.Sleep(10); }
+	}
+
+	/// <summary>The lines the action writes to the console.</summary>
+	public static string[] Log(Action action)
+	{
+		TextWriter was = Console.Out;
+		var log = new StringWriter();
+		Console.SetOut(log);
+		try { action(); }
+		finally { Console.SetOut(was); }
+		return log.ToString().Split(Environment.NewLine);
+	}
+
+	/// <summary>The main camera at the origin, looking along z.</summary>
+	public static void Camera()
+	{
+		new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
+	}
+
+	public static GameObject Box(string name, float x, float y, float z)
+	{
+		var box = new GameObject(name);
+		box.transform.position = new Vector3(x, y, z);
+		box.AddComponent<BoxCollider>();
+		return box;
+	}
+}

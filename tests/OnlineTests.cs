@@ -1,0 +1,85 @@
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class OnlineTests
+{
+	static List<LVO> List { get { return MironoJsonListParser.AllUserLevelsList; } }
+
+	static void StartParser()
+	{
+		new GameObject("JsonParser").AddComponent<MironoJsonListParser>();
+	}
+
+	static string[] Row(LVO l) { return new[] { l.uname, l.levelname, l.played, l.stars.ToString() }; }
+
+	[Fact]
+	public void TheListFillsFromTheServerInOrderStopsPastTheLastBatchAndFetchesAgain()
+	{
+		Online.Reset();
+		List.Clear();
+		StartParser();
+		Online.Pump(() => Online.Server.Asked.Contains(Online.List(3)));
+		var served = Online.Server.Levels.Select(l => new[] { l[0], l[1], l[2], l[3] == "" ? "5" : l[3] }).ToList();
+		Assert.Equal(230, served.Count);
+		Assert.Equal(served, List.Select(Row));
+		List.Clear();
+		MironoJsonListParser.getAllUserLevelData();
+		Online.Pump(() => List.Count == 230);
+		Assert.Equal(served, List.Select(Row));
+		string[] lists = Enumerable.Range(0, 4).Select(Online.List).ToArray();
+		Assert.Equal(lists.Concat(lists), Online.Server.Asked.Where(a => a.Contains("list_new")));
+	}
+
+	[Fact]
+	public void TheListStopsAfterBatchNine()
+	{
+		Online.Reset();
+		List.Clear();
+		Online.Server.Levels.AddRange(Enumerable.Repeat(Online.Server.Levels[0], 900));
+		StartParser();
+		Online.Pump(() => Online.Server.Asked.Contains(Online.List(9)));
+		Assert.Equal(1000, List.Count);
+		Assert.DoesNotContain(Online.List(10), Online.Server.Asked);
+	}
+
+	[Fact]
+	public void TheDailyChallengeNameComesFromTheServer()
+	{
+		Online.Reset();
+		Online.Server.Daily = "Neon Loop 7";
+		MironoJsonListParser.dailyChallengelevelName = "";
+		StartParser();
+		Online.Pump(() => MironoJsonListParser.dailyChallengelevelName != "");
+		Assert.Equal("Neon Loop 7", MironoJsonListParser.dailyChallengelevelName);
+	}
+
+	[Theory]
+	[InlineData("failing")]
+	[InlineData("unreachable")]
+	[InlineData("not JSON")]
+	public void ABadServerLeavesTheListAndTheDailyNameAsTheyWere(string server)
+	{
+		Online.Reset();
+		var kept = new LVO();
+		List.Clear();
+		List.Add(kept);
+		MironoJsonListParser.dailyChallengelevelName = "Old Daily";
+		if (server == "failing") Online.Server.Status = 500;
+		Online.Server.Body = server == "not JSON" ? "<html>busy</html>" : "{\"alldata\":[{\"uname\":\"x\"}]}";
+		if (server == "unreachable") Online.Server.Stop();
+		try
+		{
+			StartParser();
+			Online.Pump(() => server == "unreachable" || Online.Server.Asked.Count == 2);
+		}
+		finally
+		{
+			if (server == "unreachable") Online.Server.Start();
+		}
+		Assert.Equal(new[] { kept }, List);
+		Assert.DoesNotContain(Online.List(1), Online.Server.Asked);
+		if (server != "not JSON") Assert.Equal("Old Daily", MironoJsonListParser.dailyChallengelevelName);
+	}
+}
