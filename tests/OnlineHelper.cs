@@ -1,7 +1,11 @@
 using System;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Runtime.CompilerServices;
+using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using UnityEngine;
 
 /// <summary>
@@ -25,9 +29,45 @@ static class Online
 	{
 		Engine.Reset();
 		Server.Load(LevelsServer.DefaultData);
-		Server.Body = null;
-		Server.Status = 200;
 		Server.Asked.Clear();
+	}
+
+	/// <summary>
+	/// While the action runs, the stand-in is down and its port answers every request with this
+	/// status and body, as a broken server would (status 0: nothing answers, unreachable).
+	/// </summary>
+	public static void Broken(int status, string body, Action action)
+	{
+		Server.Stop();
+		var broken = new TcpListener(IPAddress.Loopback, Server.Port);
+		if (status > 0)
+		{
+			broken.Start();
+			Task.Run(async () =>
+			{
+				try
+				{
+					while (true)
+						using (TcpClient client = await broken.AcceptTcpClientAsync())
+						using (NetworkStream stream = client.GetStream())
+						{
+							var reader = new StreamReader(stream);
+							Server.Asked.Enqueue(new Uri((await reader.ReadLineAsync()).Split(' ')[1]).PathAndQuery);
+							while (!string.IsNullOrEmpty(await reader.ReadLineAsync())) { }
+							byte[] answer = Encoding.UTF8.GetBytes("HTTP/1.1 " + status + " Broken\r\nContent-Length: "
+								+ Encoding.UTF8.GetByteCount(body) + "\r\nConnection: close\r\n\r\n" + body);
+							await stream.WriteAsync(answer);
+						}
+				}
+				catch (Exception) { }
+			});
+		}
+		try { action(); }
+		finally
+		{
+			if (status > 0) broken.Stop();
+			Server.Start();
+		}
 	}
 
 	public static string List(int need) { return "/stuntman3d/list_new.php?need=" + need; }

@@ -56,30 +56,23 @@ public class OnlineTests
 	}
 
 	[Theory]
-	[InlineData("failing")]
-	[InlineData("unreachable")]
-	[InlineData("not JSON")]
-	public void ABadServerLeavesTheListAndTheDailyNameAsTheyWere(string server)
+	[InlineData(500, "{\"alldata\":[{\"uname\":\"x\"}]}")]
+	[InlineData(200, "<html>busy</html>")]
+	[InlineData(0, null)]
+	public void ABadServerLeavesTheListAndTheDailyNameAsTheyWere(int status, string body)
 	{
 		Online.Reset();
 		var kept = new LVO();
 		List.Clear();
 		List.Add(kept);
 		MironoJsonListParser.dailyChallengelevelName = "Old Daily";
-		if (server == "failing") Online.Server.Status = 500;
-		Online.Server.Body = server == "not JSON" ? "<html>busy</html>" : "{\"alldata\":[{\"uname\":\"x\"}]}";
-		if (server == "unreachable") Online.Server.Stop();
-		try
+		Online.Broken(status, body, () =>
 		{
 			StartParser();
-			Online.Pump(() => server == "unreachable" || Online.Server.Asked.Count == 2);
-		}
-		finally
-		{
-			if (server == "unreachable") Online.Server.Start();
-		}
+			Online.Pump(() => status == 0 || Online.Server.Asked.Count == 2);
+		});
 		Assert.Equal(new[] { kept }, List);
 		Assert.DoesNotContain(Online.List(1), Online.Server.Asked);
-		if (server != "not JSON") Assert.Equal("Old Daily", MironoJsonListParser.dailyChallengelevelName);
+		if (status != 200) Assert.Equal("Old Daily", MironoJsonListParser.dailyChallengelevelName);
 	}
 }

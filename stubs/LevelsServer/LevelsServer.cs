@@ -31,9 +31,6 @@ public sealed class LevelsServer
 	/// <summary>The user levels, in the order served: uname, levelname, played, stars ("" for none).</summary>
 	public readonly List<string[]> Levels = new List<string[]>();
 	public string Daily = "";
-	/// <summary>When Body is set, every request is answered with it and Status (a failing server).</summary>
-	public string Body;
-	public int Status = 200;
 	/// <summary>The path and query of each request, in the order they came.</summary>
 	public readonly ConcurrentQueue<string> Asked = new ConcurrentQueue<string>();
 	public int Port { get; private set; }
@@ -84,12 +81,11 @@ public sealed class LevelsServer
 			string body;
 			Uri uri = new Uri(new Uri("http://levels.example/"), request.Length > 1 ? request[1] : "/");
 			Asked.Enqueue(uri.PathAndQuery);
-			if (Body != null) { status = Status; body = Body; }
-			else if (uri.AbsolutePath.EndsWith("/list_new.php")) body = List(uri.Query);
+			if (uri.AbsolutePath.EndsWith("/list_new.php")) body = List(uri.Query);
 			else if (uri.AbsolutePath.EndsWith("/dailychanllenge.php")) body = Daily;
 			else { status = 404; body = "Not found"; }
 			byte[] content = Encoding.UTF8.GetBytes(body);
-			byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 " + status + " " + (status == 200 ? "OK" : status == 404 ? "Not Found" : "Server Error")
+			byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 " + status + " " + (status == 200 ? "OK" : "Not Found")
 				+ "\r\nContent-Type: text/plain; charset=utf-8\r\nContent-Length: " + content.Length + "\r\nConnection: close\r\n\r\n");
 			await stream.WriteAsync(head.Concat(content).ToArray());
 		}
