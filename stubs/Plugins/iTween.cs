@@ -81,6 +81,7 @@ public class iTween : MonoBehaviour
 			if (elapsed < delay - 1e-5f) return;
 			running = true;
 			elapsed -= delay;
+			if (Conflict()) return;
 			Begin();
 		}
 		float t = duration <= 0 ? 1 : Mathf.Clamp01(elapsed / duration);
@@ -89,6 +90,24 @@ public class iTween : MonoBehaviour
 		Destroy(this);
 		enabled = false;
 		if (args["oncomplete"] != null) gameObject.SendMessage(args["oncomplete"].ToString(), args["oncompleteparams"]);
+	}
+
+	/// <summary>
+	/// As iTween does when a tween starts: a running tween of the same kind on the object stops,
+	/// or this one does when it was asked exactly the same. Value tweens never conflict.
+	/// </summary>
+	bool Conflict()
+	{
+		foreach (iTween o in GetComponentsInChildren<iTween>())
+		{
+			if (o == this || o.gameObject != gameObject || !o.enabled || !o.running || o.kind != kind || o.reverse != reverse || kind == Kind.Value) continue;
+			bool same = o.args.Count == args.Count && args.Keys.Cast<object>().All(k => o.args.ContainsKey(k) && Equals(o.args[k], args[k]));
+			iTween stopped = same ? this : o;
+			Destroy(stopped);
+			stopped.enabled = false;
+			if (same) return true;
+		}
+		return false;
 	}
 
 	void Begin()
