@@ -493,7 +493,7 @@ public class UpgradePageNew : MonoBehaviour
 					{
 					
 						GameObject.Find("Buy").guiTexture.texture=Resources.Load ("Available") as Texture2D;
-						GameObject.Find("Cost").guiText.text=string.Empty;
+						GameObject.Find("Cost").GetComponent<TextMesh>().text=string.Empty;
 
 					}
 }
