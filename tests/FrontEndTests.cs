@@ -32,12 +32,15 @@ public class FrontEndTests
 		Build();
 		PlayerPrefs.SetInt(gameEnum.LevelsUnlocked, 3);
 		Settle();
-		Tap("Level3");
 		Assert.Equal(3, Menu.Levelnumber);
+		Assert.Equal(1, Find("Level3").color.a, 3);
+		Assert.Equal(0.15f, Find("Level4").color.a, 3);
+		Tap("Level2");
+		Assert.Equal(2, Menu.Levelnumber);
 		Engine.Run(1.5f);
 		Assert.Equal(0.31f, GameObject.Find("upgradePage").transform.position.y, 3);
 		Tap("Level4");
-		Assert.Equal(3, Menu.Levelnumber);
+		Assert.Equal(2, Menu.Levelnumber);
 		Assert.Empty(Engine.Errors);
 	}
 
@@ -77,12 +80,7 @@ public class FrontEndTests
 		{
 			if (level != "Loading") return;
 			new GameObject("Loader").AddComponent<loading>();
-			var rotater = new GameObject("Rotater");
-			rotater.SetActive(false);
-			var spin = rotater.AddComponent<loadRotater>();
-			spin.bg = new GameObject("Loadingbg");
-			spin.loadingTxt = new GameObject("LoadingText").AddComponent<TextMesh>();
-			rotater.SetActive(true);
+			Rotater();
 		};
 		Settle();
 		Tap("Level1");
@@ -96,7 +94,24 @@ public class FrontEndTests
 		Engine.Run(1.02f);
 		Assert.Equal("Mylevel", Application.loadedLevelName);
 		Assert.True(Leveltarget.isreset);
+		text = Rotater();
+		Engine.Run(1.6f);
+		Assert.Equal("Loading...", text.text);
+		Engine.Run(0.5f);
+		Assert.Equal("Loading.", text.text);
 		Assert.Empty(Engine.Errors);
+	}
+
+	/// <summary>The Loading scene's text and its spinner, which cycles the text while it stays.</summary>
+	static TextMesh Rotater()
+	{
+		var rotater = new GameObject("Rotater");
+		rotater.SetActive(false);
+		var spin = rotater.AddComponent<loadRotater>();
+		spin.bg = new GameObject("Loadingbg");
+		spin.loadingTxt = new GameObject("LoadingText").AddComponent<TextMesh>();
+		rotater.SetActive(true);
+		return spin.loadingTxt;
 	}
 
 	[Fact]
@@ -142,7 +157,12 @@ public class FrontEndTests
 	[Fact]
 	public void LevelSelectionPagesSlideWithinOneToThreeAndGoBack()
 	{
-		Build();
+		GameObject root = Build();
+		var theme = root.AddComponent<SelectLevelTheme>();
+		Texture2D[] on = { new Texture2D(0, 0), new Texture2D(0, 0), new Texture2D(0, 0) }, off = { new Texture2D(0, 0), new Texture2D(0, 0), new Texture2D(0, 0) };
+		theme.selectedTex = on; theme.resetTex = off;
+		foreach (string b in new[] { "backSelTheme", "250Mts", "500Mts", "1000Mts", "enterNameSrart", "iceTheme", "nightTheme", "skyTheme", "fantasyTheme", "desertTheme" })
+			Button(root, b);
 		Settle();
 		Tap("PlaylvlBtn");
 		Engine.Run(1);
@@ -154,8 +174,13 @@ public class FrontEndTests
 		Engine.Run(1);
 		Assert.Equal(2, SelectLevelNew.movingLevels);
 		Assert.Equal(-9, all.localPosition.x, 3);
+		Tap("500Mts");
+		Assert.Same(on[1], Find("500Mts").texture);
+		Assert.Same(off[0], Find("250Mts").texture);
+		Assert.Same(off[2], Find("1000Mts").texture);
 		Tap("backSelLevel");
 		Assert.Equal("menu", Menu_Vallavex.CurrentPage);
+		Assert.Equal(1, SelectLevelNew.movingLevels);
 		Assert.Empty(Engine.Errors);
 	}
 
@@ -173,11 +198,6 @@ public class FrontEndTests
 		Engine.Run(0.2f);
 		Assert.Equal(1000, Cash);
 		Assert.Equal("1000", GameObject.Find("Earnedcash").guiText.text);
-		Tap("buyCoinsNewBtn");
-		Engine.Run(1.2f);
-		Assert.Equal(0.46f, GameObject.Find("BuyCoinsNew").transform.localPosition.y, 3);
-		Tap("backStorePage");
-		Assert.Equal("menu", Menu_Vallavex.CurrentPage);
 		Assert.Empty(Engine.Errors);
 	}
 

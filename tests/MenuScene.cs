@@ -8,11 +8,14 @@ static class MenuScene
 {
 	static int slot;
 	static GameObject Root;
+	/// <summary>What the scripts and stand-ins printed since Build.</summary>
+	public static System.IO.StringWriter Log;
 
 	/// <summary>A fresh engine and the menu, on a first visit unless the statics are set after.</summary>
 	public static GameObject Build()
 	{
 		Engine.Reset();
+		Console.SetOut(Log = new System.IO.StringWriter());
 		Menu.Initial = Menu.islevelcomplete = Menu.Ismute = Levelcompletenew.Havtopurchase = false;
 		Menu_Vallavex.count = MenuBtns.count = 0;
 		Menu_Vallavex.InMenuActive = Menu_Vallavex.InOptionsActive = false;
@@ -112,6 +115,17 @@ static class MenuScene
 		Xunit.Assert.DoesNotContain(Root.GetComponentsInChildren<GUITexture>(), t => t.name != "Plane001" && t.GetScreenRect().Contains(p));
 		Engine.Click(p.x, p.y);
 		Engine.Step(); Engine.Step();
+	}
+
+	/// <summary>A press at x0, a drag to x1 held for some frames, and the release.</summary>
+	public static void Drag(float x0, float x1, int frames)
+	{
+		Engine.MouseDown(x0, 360);
+		Engine.Step();
+		Engine.MouseMove(x1, 360);
+		for (int i = 0; i < frames; i++) Engine.Step();
+		Engine.MouseUp(x1, 360);
+		Engine.Step();
 	}
 
 	public static string Cost { get { return Menu.Mee.Cost.text; } }
