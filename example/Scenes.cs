@@ -108,15 +108,22 @@ public static class Scenes
 	{
 		var child = new GameObject(name);
 		child.transform.parent = parent.transform;
+		child.transform.localPosition = Vector3.zero;
 		return child;
 	}
 
-	/// <summary>A 60x60 pixel button at its own point of a 16 by 10 grid over the screen.</summary>
-	static void Button(GameObject page, string name, int slot)
+	/// <summary>
+	/// A 60x60 pixel button (a GUITexture of zero scale, sized by its inset) at its own point of a
+	/// 16-column grid over the screen, a row every tenth of its height.
+	/// </summary>
+	public static GUITexture Button(GameObject page, string name, int slot)
 	{
 		GameObject button = Child(page, name);
 		button.transform.position = new Vector3(0.05f + slot % 16 * 0.06f, 0.05f + slot / 16 * 0.1f, 0);
-		button.AddComponent<GUITexture>().pixelInset = new Rect(-30, -30, 60, 60);
+		button.transform.localScale = Vector3.zero;
+		GUITexture texture = button.AddComponent<GUITexture>();
+		texture.pixelInset = new Rect(-30, -30, 60, 60);
+		return texture;
 	}
 
 	static AudioClip Clip(string name) { return AudioClip.Create(name, 44100, 1, 44100, false); }

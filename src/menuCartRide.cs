@@ -29,7 +29,7 @@ public class menuCartRide : MonoBehaviour {
 			mainRoad2.transform.localPosition=new Vector3 (mainRoad2.transform.position.x,mainRoad2.transform.position.y,mainRoad2.transform.position.z+1);
 		}
 		if(mainRoad2.transform.position.z>=(447.2114f)){
-			mainRoad2.transform.localPosition=new Vector3 (mainRoad2.transform.position.x,mainRoad2.transform.position.y,0);
+			mainRoad2.transform.localPosition=new Vector3 (mainRoad1.transform.position.x,mainRoad2.transform.position.y,0);
 		}
 	}
 }

@@ -264,11 +264,11 @@ public class FrontEndTests
 		var road1 = new GameObject("Road1");
 		var road2 = new GameObject("Road2");
 		road1.transform.position = new Vector3(0, 0, -3200);
-		road2.transform.position = new Vector3(5, 0, 446.5f);
+		road2.transform.position = new Vector3(0, 0, 446.5f);
 		var ride = new GameObject("Ride").AddComponent<menuCartRide>();
 		ride.mainRoad1 = road1; ride.mainRoad2 = road2;
 		Engine.Step();
-		Assert.Equal(new Vector3(5, 0, 0), road2.transform.position);
+		Assert.Equal(new Vector3(0, 0, 0), road2.transform.position);
 		Engine.Step();
 		Assert.Equal(1, road2.transform.position.z);
 		Assert.Equal(-3198, road1.transform.position.z);

@@ -22,10 +22,6 @@ static class MenuScene
 		NativeAlertExample.adsshowtimes = NativeAlertExample.gunsshowtimes = NativeAlertExample.levelshowtimes = 0;
 		SelectLevelNew.movingLevels = 1;
 		GameObject root = Scenes.BuildMenu();
-		// A GUITexture sized by its pixel inset alone has a zero scale, as menu buttons have.
-		foreach (GUITexture t in root.GetComponentsInChildren<GUITexture>()) t.transform.localScale = Vector3.zero;
-		// Each world cube sits at its parent's point.
-		for (int i = 1; i <= 5; i++) GameObject.Find("World" + i + "Cube").transform.localPosition = Vector3.zero;
 
 		slot = 141;
 		GameObject upgrade = GameObject.Find("upgradePage"), store = GameObject.Find("StorePage");
@@ -74,17 +70,7 @@ static class MenuScene
 	public static GUITexture Find(string name) { return GameObject.Find(name).guiTexture; }
 
 	/// <summary>A 60-pixel button of a page, at the next free point of the menu's grid.</summary>
-	public static GUITexture Button(GameObject page, string name)
-	{
-		var b = new GameObject(name);
-		b.transform.parent = page.transform;
-		b.transform.localPosition = new Vector3(0.05f + slot % 16 * 0.06f, 0.05f + slot / 16 * 0.1f, 0);
-		b.transform.localScale = Vector3.zero;
-		slot++;
-		var t = b.AddComponent<GUITexture>();
-		t.pixelInset = new Rect(-30, -30, 60, 60);
-		return t;
-	}
+	public static GUITexture Button(GameObject page, string name) { return Scenes.Button(page, name, slot++); }
 
 	static void Collider<T>(string name, float x, float y) where T : Component
 	{
