@@ -97,6 +97,7 @@ public class Leveltarget : MonoBehaviour {
 	audio.Play();
 	
 	Timetoassign=Targettime;
+	countDownSeconds=Targettime;
 	Scoretoassign=Score;
 	
 	ispaused =false;
@@ -145,6 +146,7 @@ public class Leveltarget : MonoBehaviour {
 		
 		SmoothFollowCs.Mee.Isskipped=true;
 		SmoothFollowCs.Skiponceclicked=true;
+		SmoothFollowCs.Isintro=false;
 		
 		Controls.transform.position=new Vector3(0,0,0);
 		

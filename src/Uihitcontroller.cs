@@ -118,6 +118,7 @@ public class Uihitcontroller : MonoBehaviour {
 			Showcontrols();
 			if(Leveltarget.Mee.Level1help.activeSelf){
 				Leveltarget.Mee.Level1help.SetActive(false);
+				Time.timeScale=1f;
 			}
 		}
 		if(Hitname=="Level2help")

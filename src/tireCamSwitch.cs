@@ -26,6 +26,7 @@ public class tireCamSwitch : MonoBehaviour {
 	void Start () {
 		obj=GameObject.Find("body");
 		if(objex==null){
+			objex=explosion1.gameObject;
 		}
 	}
 	void FixedUpdate(){
