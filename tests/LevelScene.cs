@@ -44,7 +44,8 @@ public static class LevelScene
 		cam2.AddComponent<Camera>();
 		var intro = cam2.AddComponent<Introcam>();
 		intro.loop = true;
-		intro.waypoints = new[] { Obj("Intropos1", null, cam2.transform.position).transform, Obj("Intropos2", null, cam2.transform.position + new Vector3(4, 0, 0)).transform };
+		intro.waypointRadius = 0;
+		intro.waypoints = new[] { Obj("Intropos1", null, cam2.transform.position).transform, Obj("Intropos2", null, cam2.transform.position + new Vector3(3, 0, 0)).transform };
 
 		var sound = Obj("Soundmanager", null, Vector3.zero);
 		sound.AddComponent<AudioSource>();
@@ -204,6 +205,24 @@ public static class LevelScene
 		bool hit = message.StartsWith("OnCollision");
 		a.SendMessage(message, hit ? new Collision(b.collider) : b.collider);
 		b.SendMessage(message, hit ? new Collision(a.collider) : a.collider);
+	}
+
+	/// <summary>Touches the finish with the body trigger and waits for the level-complete panel.</summary>
+	public static void Finished()
+	{
+		Touch(BodyTrigger, Finish);
+		Engine.Run(2.1f);
+	}
+
+	/// <summary>What the game writes to the console while the action runs.</summary>
+	public static string Logged(System.Action action)
+	{
+		var log = new System.IO.StringWriter();
+		System.IO.TextWriter console = System.Console.Out;
+		System.Console.SetOut(log);
+		try { action(); }
+		finally { System.Console.SetOut(console); }
+		return log.ToString();
 	}
 
 	/// <summary>Lifts the bike 10 units off the ground, or sets it back on it, and runs a frame.</summary>

@@ -267,3 +267,30 @@ public class TriggerTests
 		Assert.Empty(Engine.Errors);
 	}
 }
+
+public class WheelTests
+{
+	[Theory]
+	[InlineData(true)]
+	[InlineData(false)]
+	public void WheelsSitOnTheGroundOrHangAtFullSuspensionAndTurnByRpm(bool ground)
+	{
+		Engine.Reset();
+		var floor = new GameObject("Ground");
+		floor.AddComponent<BoxCollider>().enabled = ground;
+		floor.transform.position = new Vector3(0, -1, 0);
+		var wheel = new GameObject("wheel").AddComponent<WheelCollider>();
+		wheel.rpm = 100;
+		var a = new GameObject("a").AddComponent<wheelalign>();
+		var b = new GameObject("b").AddComponent<wheelalignment>();
+		a.corresponding = b.corresponding = wheel;
+		new GameObject("tire").AddComponent<tireRevolve>()._y = 2;
+		Engine.Step();
+		Assert.Equal(new Vector3(0, ground ? 0 : -0.3f, 0), a.transform.position);
+		Assert.Equal(a.transform.position, b.transform.position);
+		Assert.Equal(!ground, wheelalignment.isair);
+		Assert.Equal(10, a.transform.eulerAngles.x, 2);
+		Assert.Equal(new Vector3(0, 270, 350), b.transform.eulerAngles);
+		Assert.Equal(2, GameObject.Find("tire").transform.eulerAngles.y, 3);
+	}
+}
