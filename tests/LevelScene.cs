@@ -14,18 +14,20 @@ public static class LevelScene
 	public static Camera UiCam;
 	static int slot;
 
-	/// <summary>The statics as the menu leaves them for a first run of a level; then the scene.</summary>
-	/// Riding: as on a replay, the intro is skipped and the controls are laid out at once.
+	/// <summary>
+	/// The statics as the menu leaves them for a level, then the scene (rebuilt when it loads
+	/// again). Riding: as on a replay, the intro is skipped and the controls are laid out at once.
+	/// </summary>
 	public static void Fresh(bool riding = true, int target = 60)
 	{
 		Engine.Reset("Mylevel");
-		SmoothFollowCs.Isintro = true; SmoothFollowCs.Skiponceclicked = false;
+		SmoothFollowCs.Isintro = true;
 		Leveltarget.isreset = true; Introcam.isskiped = false;
 		triggercheck.savepos = Vector3.zero; wheelalignment.isair = false;
 		Uihitcontroller.Showtargetcount = 1; SmoothFollowCs.Skiponceclicked = Leveltarget.skipIt = riding;
 		Uihitcontroller.Finalscore = Uihitcontroller.Stuntscore = Uihitcontroller.Addedscore = 0;
 		Leveltarget.Noofcrashes = Leveltarget.Stunttarget = 0;
-		BodyTriggerCs.EditorlevelComplete = false; Menu.Ismute = false; Menu.Levelnumber = 5;
+		BodyTriggerCs.EditorlevelComplete = Menu.islevelcomplete = Menu.Ismute = false; Menu.Levelnumber = 5;
 		tireCamSwitch.boosterEnable = tireCamSwitch.bombblasted = false;
 		Engine.LevelLoaded = level => { if (level == "Mylevel") Build(target); };
 		Build(target);

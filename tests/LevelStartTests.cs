@@ -62,6 +62,7 @@ public class LevelStartTests
 		var main = new GameObject("Main Camera") { tag = "MainCamera" };
 		main.AddComponent<Camera>();
 		main.AddComponent<camnew10>().NeedMouseOver = true;
+		main.AddComponent<camControlKran>();
 		var box = new GameObject("Box");
 		box.AddComponent<BoxCollider>();
 		box.AddComponent<Rigidbody>().useGravity = false;
@@ -124,6 +125,7 @@ public class HudTests
 		foreach (string help in new[] { Leveltarget.Stunthelp, Leveltarget.Wheelhelp, Leveltarget.Snaphelp })
 			Assert.Equal("false", PlayerPrefs.GetString(help));
 		Assert.Equal(100, GameObject.Find("Controls").transform.position.x);
+		Assert.Equal(new Rect(0, 0, 80, 80), GameObject.Find("Accel").guiTexture.pixelInset);
 		Engine.Run(5);
 		Assert.Equal(new Vector3(0.8f, 0.14f, 10), GameObject.Find("Accel").transform.position);
 		Assert.Equal(new Vector3(0.02f, 0.03f, 10), GameObject.Find("Left").transform.position);
