@@ -67,7 +67,7 @@ public class HelpersTests
 	{
 		Engine.Reset();
 		new GameObject("Tapjoy").AddComponent<tapjoyStart>();
-		Assert.Contains("Tapjoy stand-in: connect YOUR_TAPJOY_APP_ID with enable_logging=True", Online.Log(() => Engine.Step()));
+		Assert.Contains("Tapjoy stand-in: connect YOUR_TAPJOY_APP_ID with enable_logging=True", Logs.Logged(() => Engine.Step()));
 	}
 
 	[Fact]
@@ -92,7 +92,7 @@ public class HelpersTests
 		Online.Box("Rival", -5, 0, 0).tag = "oponents";
 		Online.Box("FarRival", 0, 15, 0).tag = "oponents";
 		Online.Box("Rock", 0, -5, 0);
-		string[] log = Online.Log(() =>
+		string[] log = Logs.Logged(() =>
 		{
 			Engine.Step();
 			Engine.Click(640, 360);
@@ -101,7 +101,7 @@ public class HelpersTests
 			Engine.Run(0.05f);
 			came.SendMessage("OnTriggerEnter", came.collider);
 			BribeviaDebug.Log("quiet");
-		});
+		}).Split(Environment.NewLine);
 		snapper.iammoving = null;
 		Assert.Equal("Iamlegend", trim.Str1);
 		Assert.Null(checkController.gameObjectSelected);

@@ -1,6 +1,7 @@
 using UnityEngine;
 using Xunit;
 using static LevelScene;
+using static Logs;
 
 public class LevelEndTests
 {

@@ -216,17 +216,6 @@ public static class LevelScene
 		Engine.Run(2.1f);
 	}
 
-	/// <summary>What the game writes to the console while the action runs.</summary>
-	public static string Logged(System.Action action)
-	{
-		var log = new System.IO.StringWriter();
-		System.IO.TextWriter console = System.Console.Out;
-		System.Console.SetOut(log);
-		try { action(); }
-		finally { System.Console.SetOut(console); }
-		return log.ToString();
-	}
-
 	/// <summary>Lifts the bike 10 units off the ground, or sets it back on it, and runs a frame.</summary>
 	public static void Air(bool up)
 	{

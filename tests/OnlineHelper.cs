@@ -10,7 +10,7 @@ using UnityEngine;
 
 /// <summary>
 /// Part D's shared test code: the levels server stand-in, reached by the engine's WWW through
-/// http_proxy; frames pumped while downloads run; the console read back; a main camera.
+/// http_proxy; frames pumped while downloads run; a main camera.
 /// </summary>
 static class Online
 {
@@ -78,17 +78,6 @@ static class Online
 		DateTime limit = DateTime.Now.AddSeconds(5);
 		while (!done() && DateTime.Now < limit) { Engine.Step(); Thread.Sleep(5); }
 		for (int i = 0; i < 20; i++) { Engine.Step(); Thread.Sleep(10); }
-	}
-
-	/// <summary>The lines the action writes to the console.</summary>
-	public static string[] Log(Action action)
-	{
-		TextWriter was = Console.Out;
-		var log = new StringWriter();
-		Console.SetOut(log);
-		try { action(); }
-		finally { Console.SetOut(was); }
-		return log.ToString().Split(Environment.NewLine);
 	}
 
 	/// <summary>The main camera at the origin, looking along z.</summary>
