@@ -104,7 +104,7 @@ public static class LevelScene
 		Body.AddComponent<CapsuleCollider>();
 		Body.AddComponent<triggercheck>();
 		BodyTrigger = Obj("body trigger", Body, Body.transform.position);
-		BodyTrigger.AddComponent<BoxCollider>().isTrigger = true;
+		BodyTrigger.AddComponent<BoxCollider>();
 		BodyTrigger.AddComponent<BodyTriggerCs>();
 		FrontWheel = Obj("front wheel", Bike, Origin + new Vector3(0.8f, 0, 0));
 		FrontWheel.AddComponent<ConfigurableJoint>().connectedBody = Body.AddComponent<Rigidbody>();
@@ -147,7 +147,7 @@ public static class LevelScene
 
 		Finish = Obj("Finish", null, Origin + new Vector3(50, 0, 0));
 		Finish.tag = "Finish";
-		Finish.AddComponent<BoxCollider>().isTrigger = true;
+		Finish.AddComponent<BoxCollider>();
 		var blast = Finish.AddComponent<Finishblast>();
 		blast.Blast = Obj("Fireworks", Finish, null).AddComponent<ParticleSystem>();
 		blast.Levelcomplete = Levelcomplete;
@@ -227,7 +227,7 @@ public static class LevelScene
 	public static GameObject Thing(string name, string tag = "Untagged", int layer = 0, string parent = "Props")
 	{
 		GameObject o = Obj(name, GameObject.Find(parent) ?? new GameObject(parent), Origin);
-		o.AddComponent<BoxCollider>().isTrigger = true;
+		o.AddComponent<BoxCollider>();
 		o.tag = tag; o.layer = layer;
 		return o;
 	}

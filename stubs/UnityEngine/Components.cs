@@ -145,10 +145,9 @@ namespace UnityEngine
 	public class Sprite : Object
 	{
 		public Texture2D texture { get; private set; }
-		public Rect rect { get; private set; }
 		public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot)
 		{
-			return new Sprite { texture = texture, rect = rect };
+			return new Sprite { texture = texture };
 		}
 	}
 
@@ -278,12 +277,10 @@ namespace UnityEngine
 	{
 		public bool isPlaying { get; private set; }
 		public void Play() { isPlaying = true; }
-		public void Stop() { isPlaying = false; }
 	}
 
 	public class ParticleEmitter : Component
 	{
-		public int emitted { get; private set; }
-		public void Emit() { emitted++; }
+		public void Emit() { }
 	}
 }

@@ -296,7 +296,6 @@ namespace UnityEngine
 		/// <summary>A direct child by name, active or not.</summary>
 		public Transform Find(string name) { return children.FirstOrDefault(c => c.name == name); }
 		public Transform FindChild(string name) { return Find(name); }
-		public int childCount { get { return children.Count; } }
 		public IEnumerator GetEnumerator() { return children.ToList().GetEnumerator(); }
 	}
 

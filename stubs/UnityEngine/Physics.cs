@@ -57,7 +57,6 @@ namespace UnityEngine
 	public class Collider : Component
 	{
 		public bool enabled = true;
-		public bool isTrigger;
 		public Rigidbody attachedRigidbody
 		{
 			get
@@ -78,14 +77,6 @@ namespace UnityEngine
 		public Vector3 size = Vector3.one;
 		internal override Vector3 boxCenter { get { return center; } }
 		internal override Vector3 boxSize { get { return size; } }
-	}
-
-	public class SphereCollider : Collider
-	{
-		public Vector3 center;
-		public float radius = 0.5f;
-		internal override Vector3 boxCenter { get { return center; } }
-		internal override Vector3 boxSize { get { return Vector3.one * radius * 2; } }
 	}
 
 	public class CapsuleCollider : Collider
@@ -111,8 +102,6 @@ namespace UnityEngine
 		public float suspensionDistance = 0.3f;
 		public float rpm;
 		public float steerAngle;
-		public float motorTorque;
-		public float brakeTorque;
 
 		public bool GetGroundHit(out WheelHit hit)
 		{

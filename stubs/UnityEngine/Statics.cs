@@ -18,7 +18,6 @@ namespace UnityEngine
 		public static float timeScale = 1;
 		public static float fixedDeltaTime = 0.02f;
 		public static float time { get; private set; }
-		public static float unscaledDeltaTime { get; private set; }
 		public static float realtimeSinceStartup { get; private set; }
 		public static int frameCount { get; private set; }
 		/// <summary>The frame's scaled time step; inside FixedUpdate, the fixed step.</summary>
@@ -26,25 +25,23 @@ namespace UnityEngine
 
 		internal static void Reset()
 		{
-			time = realtimeSinceStartup = scaledDelta = unscaledDeltaTime = 0;
+			time = realtimeSinceStartup = scaledDelta = 0;
 			frameCount = 0; timeScale = 1; fixedDeltaTime = 0.02f;
 		}
 		internal static void Advance(float seconds)
 		{
 			frameCount++;
-			unscaledDeltaTime = seconds;
 			realtimeSinceStartup += seconds;
 			scaledDelta = seconds * timeScale;
 			time += scaledDelta;
 		}
 	}
 
-	public enum KeyCode { None, Space, O, P, RightControl, Escape }
+	public enum KeyCode { None, Space, O, P, RightControl }
 
 	public struct Touch
 	{
 		public Vector2 position;
-		public int fingerId;
 	}
 
 	public static class Input
