@@ -6,7 +6,7 @@ public class Menusound : MonoBehaviour {
 	public AudioClip[] Clicklips;
 	public AudioClip[] Menusounds;
 	
-	void Start(){
+	void Awake(){
 		Mee = this;
 	}
 	

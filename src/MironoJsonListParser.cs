@@ -3,7 +3,8 @@
  * challenge name, using Unity coroutines. Start stores this instance in the static mee and
  * launches the first list request with counter 0, along with the daily challenge request. Each
  * JSON entry in a response's alldata array becomes an LVO that is appended to the shared static
- * list. The coroutine then requests the next batch, passing the incremented counter as need.
+ * list, which batch 0's alldata empties first. The coroutine then requests the next batch,
+ * passing the incremented counter as need.
  * Static helpers convert serializable objects to Base64 text and back, and build random uppercase
  * strings.
  */
@@ -80,7 +81,7 @@ public class MironoJsonListParser : MonoBehaviour {
 				Debug.Log("Succesfully created JSONObject"+jsonObject.ToString());	
 
 				JSONArray jj = jsonObject.GetArray("alldata");
-				
+				if(jj!=null && nm==0) AllUserLevelsList.Clear();
 				if(jj!=null)
 				for(int i=0;i<jj.Length;i++)
 				{

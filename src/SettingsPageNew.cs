@@ -29,6 +29,7 @@ public class SettingsPageNew : MonoBehaviour {
 		if (GameObject.Find ("MoregamesBtnSettings").guiTexture.GetScreenRect ().Contains (position)) {
 			iTween.ScaleTo(GameObject.Find("MoregamesBtnSettings"),iTween.Hash("x",0.1,"y",-0.02,"time",0.5));
 			iTween.ScaleTo(GameObject.Find("MoregamesBtnSettings"),iTween.Hash("x",0.15,"y",0.0,"time",0.5,"delay",0.12));
+			Application.OpenURL("market://search?q=pub:The Game Company");
 		}
 	}
 }

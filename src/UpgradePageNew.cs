@@ -336,6 +336,7 @@ public class UpgradePageNew : MonoBehaviour
 				iTween.MoveTo (Menu.Mee.Cost.gameObject, iTween.Hash ("y", 15, "time", 0.5,"easetype","Linear"));
 			iTween.FadeTo(GameObject.Find("Bikedetails"), iTween.Hash("alpha", 1, "time", 0.1));
 						print ("this is choose bike"); 
+						Invoke("Resetbutton",0.5f);
 				}
 
 				if (ChooseHelmat.GetScreenRect ().Contains (position)) {

@@ -3,7 +3,8 @@
  * up into view. Each mouse press is passed to BtnClicks, which responds only while
  * Menu_Vallavex.CurrentPage is "store". The back button plays a press effect, runs the menu
  * transitions, fades Cube out, sets the page to "menu" and moves Noads and rateus back on screen.
- * The buy-coins button swaps which button is dimmed and trades the two panels' positions.
+ * The buy-coins button swaps which button is dimmed and trades the two panels' positions; the
+ * free-coins button swaps them back.
  */
 using UnityEngine;
 
@@ -62,9 +63,12 @@ public class storePageNew : MonoBehaviour {
 				iTween.MoveTo(GameObject.Find("FreeCoinsNew").gameObject,iTween.Hash("y",-0.4,"time",0.8f,"delay",0.3,"easytype","easeOutExpo","islocal",true));
 				iTween.MoveTo(GameObject.Find("BuyCoinsNew").gameObject,iTween.Hash("y",0.46,"time",0.8f,"delay",0.3,"easytype","easeOutExpo","islocal",true));
 			}
-			// A hit on this button only logs a message.
 			if(GameObject.Find ("buyCoinsFreeBtn").guiTexture.GetScreenRect().Contains(position) ){
 				print("this is buyCoinsFreeBtn store page");
+				iTween.FadeTo(GameObject.Find ("buyCoinsNewBtn").gameObject, iTween.Hash("alpha",1,"time",0.5f,"delay",0,"easytype","easeInExpo"));
+				iTween.FadeTo(GameObject.Find ("buyCoinsFreeBtn").gameObject, iTween.Hash("alpha",0.2,"time",0.5f,"delay",0,"easytype","easeInExpo"));
+				iTween.MoveTo(GameObject.Find("FreeCoinsNew").gameObject,iTween.Hash("y",0.46,"time",0.8f,"delay",0.3,"easytype","easeOutExpo","islocal",true));
+				iTween.MoveTo(GameObject.Find("BuyCoinsNew").gameObject,iTween.Hash("y",-0.4,"time",0.8f,"delay",0.3,"easytype","easeOutExpo","islocal",true));
 			}
 			
 		}

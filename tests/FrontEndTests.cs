@@ -23,6 +23,10 @@ public class FrontEndTests
 		Assert.Equal(0.2f, Find("Helmet3").color.a, 3);
 		Assert.Equal("menu loop", GameObject.Find("Menu").audio.clip.name);
 		Assert.Equal("menu voice", Menusound.Mee.audio.clip.name);
+		Engine.LevelLoaded = level => Scenes.BuildMenu();
+		Application.LoadLevel("Menu");
+		Engine.Run(1);
+		Assert.Equal("menu voice", GameObject.Find("Menusound").audio.clip?.name);
 		Assert.Empty(Engine.Errors);
 	}
 
@@ -195,6 +199,11 @@ public class FrontEndTests
 		TapWorld("Store3D");
 		Assert.Equal("store", Menu_Vallavex.CurrentPage);
 		Engine.Run(1.5f);
+		Assert.Equal(-0.4f, GameObject.Find("FreeCoinsNew").transform.localPosition.y, 3);
+		Tap("buyCoinsFreeBtn");
+		Engine.Run(1.2f);
+		Assert.Equal(0.46f, GameObject.Find("FreeCoinsNew").transform.localPosition.y, 3);
+		Assert.Equal(-0.4f, GameObject.Find("BuyCoinsNew").transform.localPosition.y, 3);
 		Tap("freeCoinsLike");
 		Engine.Run(1.9f);
 		Assert.Equal(0, Cash);
@@ -227,6 +236,8 @@ public class FrontEndTests
 		Tap("SettingsBtn");
 		Engine.Run(1.5f);
 		Assert.Equal(0.3f, GameObject.Find("SettingsPageBribevia").transform.position.y, 3);
+		Tap("MoregamesBtnSettings");
+		Assert.Equal(4, Application.OpenedURLs.Count(u => u.StartsWith("market://search?q=pub:")));
 		Tap("backSettingsPage");
 		Engine.Run(1.5f);
 		Assert.Equal(-0.8f, GameObject.Find("SettingsPageBribevia").transform.position.y, 3);
@@ -245,12 +256,17 @@ public class FrontEndTests
 		Assert.Equal(3, page.movingHelmat);
 		Tap("prevUpgradeHelmat");
 		Assert.Equal(2, page.movingHelmat);
-		Tap("Helmet3");
-		Assert.Equal("400", Cost);
-		Tap("ChooseJacket");
-		Engine.Run(0.6f);
-		Assert.Equal("", Cost);
-		Assert.Equal("Available", Find("Buy").texture.name);
+		foreach (string choose in new[] { "ChooseJacket", "ChooseBike" })
+		{
+			Tap("ChooseHelmat");
+			Engine.Run(0.6f);
+			Tap("Helmet3");
+			Assert.Equal("400", Cost);
+			Tap(choose);
+			Engine.Run(0.6f);
+			Assert.Equal("", Cost);
+			Assert.Equal("Available", Find("Buy").texture.name);
+		}
 		Tap("backUpgradePage");
 		Assert.Equal("menu", Menu_Vallavex.CurrentPage);
 		Assert.Empty(Engine.Errors);

@@ -24,9 +24,8 @@ public class OnlineTests
 		var served = Online.Server.Levels.Select(l => new[] { l[0], l[1], l[2], l[3] == "" ? "5" : l[3] }).ToList();
 		Assert.Equal(230, served.Count);
 		Assert.Equal(served, List.Select(Row));
-		List.Clear();
 		MironoJsonListParser.getAllUserLevelData();
-		Online.Pump(() => List.Count == 230);
+		Online.Pump(() => Online.Server.Asked.Count(a => a == Online.List(3)) == 2);
 		Assert.Equal(served, List.Select(Row));
 		string[] lists = Enumerable.Range(0, 4).Select(Online.List).ToArray();
 		Assert.Equal(lists.Concat(lists), Online.Server.Asked.Where(a => a.Contains("list_new")));
