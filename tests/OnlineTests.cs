@@ -18,7 +18,6 @@ public class OnlineTests
 	public void TheListFillsFromTheServerInOrderStopsPastTheLastBatchAndFetchesAgain()
 	{
 		Online.Reset();
-		List.Clear();
 		StartParser();
 		Online.Pump(() => Online.Server.Asked.Contains(Online.List(3)));
 		var served = Online.Server.Levels.Select(l => new[] { l[0], l[1], l[2], l[3] == "" ? "5" : l[3] }).ToList();
@@ -35,7 +34,6 @@ public class OnlineTests
 	public void TheListStopsAfterBatchNine()
 	{
 		Online.Reset();
-		List.Clear();
 		Online.Server.Levels.AddRange(Enumerable.Repeat(Online.Server.Levels[0], 900));
 		StartParser();
 		Online.Pump(() => Online.Server.Asked.Contains(Online.List(9)));
