@@ -56,7 +56,7 @@ public class BodyTriggerCs : MonoBehaviour {
                 Motorcycle_Controller.crash = true;
 				Leveltarget.count ++;
                 print("Now Crash :: "+obj.name );
-                if(obj.transform.parent.name == "Crashes"){
+                if(obj.transform.parent != null && obj.transform.parent.name == "Crashes"){
                     Soundmanager.Mee.Playclip(Random.Range(0, 2));
                 }else {
                     Soundmanager.Mee.Playclip(Random.Range(2, 4));

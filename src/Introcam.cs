@@ -94,7 +94,7 @@ public class Introcam : MonoBehaviour {
 		}
 		
 		
-		if(_transform.position==waypoints[0].transform.position||isskiped)
+		if(!this.enabled||(this.targetwaypoint==0&&Vector3.Distance(_transform.position,waypoints[0].position)<=this.waypointRadius)||isskiped)
 		{
 			GameObject.FindWithTag("MainCamera").camera.enabled=true;
 			GameObject.FindWithTag("Cam2").camera.enabled=false;

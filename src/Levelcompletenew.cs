@@ -37,6 +37,7 @@ public class Levelcompletenew : MonoBehaviour {
 	public static bool Havtopurchase;
 	private float score;
 	private int scoretoassign;
+	private float levelscore;
 	private RaycastHit hit;
 	private Ray ray;
 	void Start(){
@@ -127,6 +128,7 @@ public class Levelcompletenew : MonoBehaviour {
 		print("Score to assign" + scoretoassign);
 		PlayerPrefs.SetInt(gameEnum.Earnedcash, PlayerPrefs.GetInt(gameEnum.Earnedcash) + scoretoassign);
 		
+		levelscore = Uihitcontroller.Finalscore;
 		float val = 0;
 		Uihitcontroller.Finalscore = val;
 		Uihitcontroller.Stuntscore = val;
@@ -135,7 +137,7 @@ public class Levelcompletenew : MonoBehaviour {
 	
 	private void showAdDelay()
 	{
-		DaldaLorAdsManager.Instance.ShowAd(GameState.LEVEL_FAIL);
+		DaldaLorAdsManager.Instance.ShowAd(GameState.LEVEL_COMPLETE);
 		DaldaLorAdsManager.Instance.HideGplus ();
 	}
 	
@@ -196,10 +198,10 @@ public class Levelcompletenew : MonoBehaviour {
 							Nextbg.SetActive(true);
 						}
 						
-						Levelscoretxt.text = "" + Uihitcontroller.Finalscore;
+						Levelscoretxt.text = "" + levelscore;
 						Flipscoertxt.text = "" + Motorcycle_Controller.score;
 						Timebounstxt.text = "" + 1000;
-						Totalscoretxt.text = "" + (Leveltarget.Scoretoassign + Motorcycle_Controller.score + Uihitcontroller.Finalscore);
+						Totalscoretxt.text = "" + (Leveltarget.Scoretoassign + Motorcycle_Controller.score + levelscore);
 					}
 				}else if(hit.transform.name == "Screenshotback"){
 					iTween.ScaleTo(GameObject.Find("Screenshotback"),iTween.Hash("x",0.9,"y",0.9,"time",0.5));

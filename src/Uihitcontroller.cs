@@ -295,8 +295,8 @@ public class Uihitcontroller : MonoBehaviour {
 		Stuntscoreobj.GetComponent<TextMesh>().text="";//for time being
 		Stuntscoreobj.transform.position=new Vector3(10,Stuntscoreobj.transform.position.y,Stuntscoreobj.transform.position.z);
 	}
-	void tweenOnUpdateCallBack( int newValue ){
-		Stuntscoreobj.GetComponent<TextMesh>().text=""+newValue;
+	void tweenOnUpdateCallBack( float newValue ){
+		Stuntscoreobj.GetComponent<TextMesh>().text=""+(int)newValue;
 		// Each tween step sets the stored stunt score to the final score, so later scoring
 		// continues from the total.
 		Stuntscore=Finalscore;

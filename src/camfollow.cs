@@ -17,7 +17,7 @@ public class camfollow : MonoBehaviour {
 		Vector3 campos= new Vector3(Player1.transform.position.x+change,Player1.transform.position.y+5,Player1.transform.position.z+8);
 		Vector3 theplayerpos= new Vector3(GameObject.FindWithTag("Player").transform.position.x,GameObject.FindWithTag("Player").transform.position.y,GameObject.FindWithTag("Player").transform.position.z);
 		Player1.transform.position = Vector3.Lerp(Player1.transform.position, theplayerpos,5 * Time.deltaTime);
-		Player1.transform.eulerAngles = new Vector3(Player1.transform.rotation.x,GameObject.FindWithTag("Player").transform.rotation.y,Player1.transform.rotation.z);
+		Player1.transform.eulerAngles = new Vector3(Player1.transform.eulerAngles.x,GameObject.FindWithTag("Player").transform.eulerAngles.y,Player1.transform.eulerAngles.z);
 		if(Input.GetKey(KeyCode.P))
 		{
 			angle++;	

@@ -46,6 +46,10 @@ public class camnew10 : MonoBehaviour
 				return;
 			}
 		}
+		else if (Input.GetButton("Drag Button") && selectedObject != null)
+		{
+			DragObject(selectedObject);
+		}
 	}
 
 	private void DragObject(GameObject go)

@@ -46,6 +46,7 @@ public class capture : MonoBehaviour {
 	public void Resetcapture(){
 		for (int a=0; a<Photosarray.Length; a++) {
 			Photosarray[a] = null;		
+			Destroy(tex[a]);
 		}
 		
 		Count = 0;

@@ -76,6 +76,7 @@ public class LevelEndTests
 	{
 		Fresh();
 		Menu.Levelnumber = 1;
+		Uihitcontroller.Finalscore = 3000;
 		Finished();
 		SmoothFollowCs.Mee.enabled = false;
 		Assert.True(Panel.Snapbg.activeSelf);
@@ -88,6 +89,8 @@ public class LevelEndTests
 		Assert.True(Panel.Swipeobj.activeSelf && Panel.Nextbg.activeSelf);
 		Assert.False(Panel.Btns.activeSelf || Panel.Textgroup.activeSelf);
 		Assert.Equal(0, Panel.Snaps.GetComponent<SpriteRenderer>().sortingOrder);
+		Assert.Equal("3000", Panel.Levelscoretxt.text);
+		Assert.Equal("5002", Panel.Totalscoretxt.text);
 		Engine.Run(1);
 		Tap(Camera.main, "Screenshotback");
 		Assert.True(Panel.Btns.activeSelf && Panel.Textgroup.activeSelf);

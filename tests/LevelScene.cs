@@ -46,7 +46,6 @@ public static class LevelScene
 		cam2.AddComponent<Camera>();
 		var intro = cam2.AddComponent<Introcam>();
 		intro.loop = true;
-		intro.waypointRadius = 0;
 		intro.waypoints = new[] { Obj("Intropos1", null, cam2.transform.position).transform, Obj("Intropos2", null, cam2.transform.position + new Vector3(3, 0, 0)).transform };
 
 		var sound = Obj("Soundmanager", null, Vector3.zero);

@@ -69,6 +69,9 @@ public class LevelStartTests
 		box.transform.position = new Vector3(0, 0, 5);
 		Engine.Run(5);
 		Assert.True(Vector3.Distance(new Vector3(10, 3, 6), follow.transform.position) < 0.01f);
+		player.transform.rotation = Quaternion.Euler(0, 90, 0);
+		Engine.Run(5);
+		Assert.True(Vector3.Distance(new Vector3(16, 3, 0), follow.transform.position) < 0.01f);
 		float ground = side.transform.position.z;
 		wheelalignment.isair = true;
 		Engine.Run(5);
@@ -80,6 +83,10 @@ public class LevelStartTests
 		Engine.MouseMove(700, 360);
 		Engine.Step();
 		Assert.Equal(0.51f, box.transform.position.x, 2);
+		main.GetComponent<camnew10>().NeedMouseOver = false;
+		Engine.MouseMove(760, 360);
+		Engine.Step();
+		Assert.Equal(1, box.transform.position.x, 2);
 		Assert.Empty(Engine.Errors);
 	}
 
@@ -91,14 +98,19 @@ public class LevelStartTests
 		Assert.Null(Camera.main);
 		Assert.False(GameObject.Find("Accel").guiTexture.enabled || Introcam.nowstart);
 		Assert.True(GameObject.Find("Skip").guiTexture.enabled);
-		Engine.Run(2.7f);
+		Engine.Run(1.1f);
 		Assert.NotNull(GameObject.Find("Cam2").GetComponent<Introcam>());
-		Engine.Run(0.2f);
+		Engine.Run(0.3f);
 		Assert.Null(GameObject.Find("Cam2").GetComponent<Introcam>());
 		Assert.Same(GameObject.Find("Main Camera").camera, Camera.main);
 		Assert.False(GameObject.Find("Cam2").camera.enabled || GameObject.Find("Skip").guiTexture.enabled);
 		Assert.True(GameObject.Find("Accel").guiTexture.enabled && Introcam.nowstart);
-		Assert.InRange(Leveltarget.startTime, 2.9f, 3.1f);
+		Assert.InRange(Leveltarget.startTime, 1.45f, 1.6f);
+		Fresh(false);
+		GameObject.Find("Cam2").GetComponent<Introcam>().loop = false;
+		Engine.Run(1.1f);
+		Assert.Null(GameObject.Find("Cam2").GetComponent<Introcam>());
+		Assert.Same(GameObject.Find("Main Camera").camera, Camera.main);
 	}
 
 	[Fact]
