@@ -227,7 +227,7 @@ public class Menu : MonoBehaviour {
 				}
 			}
 
-			if(GameObject.Find("upgradePlay").guiTexture.GetScreenRect().Contains(pos))
+			if(i==0 && GameObject.Find("upgradePlay").guiTexture.GetScreenRect().Contains(pos))
 			{
 			     print ("Play"); 
 				 iTween.ScaleTo(GameObject.Find ("upgradePlay"), iTween.Hash ("x", -0.02, "y", -0.02, "time", 0.5));

@@ -348,11 +348,11 @@ public class MenuBtns : MonoBehaviour
         {
             if (a == Number)
             {
-                iTween.MoveTo(Levelbg[a], iTween.Hash("y", 0.98, "time", 0.5, "easetupe", "Linear"));
+                iTween.MoveTo(Levelbg[a], iTween.Hash("y", 0.98, "time", 0.5, "easetype", "Linear"));
             }
             else
             {
-                iTween.MoveTo(Levelbg[a], iTween.Hash("y", -10, "time", 0.25, "easetupe", "Linear"));
+                iTween.MoveTo(Levelbg[a], iTween.Hash("y", -10, "time", 0.25, "easetype", "Linear"));
             }
 
         }
@@ -362,7 +362,7 @@ public class MenuBtns : MonoBehaviour
         for (int a = 0; a < Levelbg.Length; a++)
         {
 
-            iTween.MoveTo(Levelbg[a], iTween.Hash("y", -10, "time", 0.25, "easetupe", "Linear"));
+            iTween.MoveTo(Levelbg[a], iTween.Hash("y", -10, "time", 0.25, "easetype", "Linear"));
 
         }
     }

@@ -3,7 +3,7 @@ using UnityEngine;
 public class Menu_Bramevo : MonoBehaviour {
 	public GUITexture TitleName,DailyChallangeTimer,DialyChallengeBtn;
 	public static bool worldclick=false;
-	void start () {
+	void Start () {
 		Menu_Vallavex.CurrentPage="menu";
 	}
 	public static void CamTween(){

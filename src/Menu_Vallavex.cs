@@ -84,7 +84,7 @@ public class Menu_Vallavex : MonoBehaviour
 		resolutionIndependent();
 
 		coinsformenu = PlayerPrefs.GetInt(gameEnum.Earnedcash).ToString();
-		iTween.FadeTo (GameObject.Find ("startblack").gameObject, iTween.Hash ("alpha", 0, "time", 1.2f, "delay", 0.1, "easytype", "easeInExpo"));
+		iTween.FadeTo (GameObject.Find ("startblack").gameObject, iTween.Hash ("alpha", 0, "time", 1.2f, "delay", 0.1, "easetype", "easeInExpo"));
 
 		dailyTimerText = GameObject.Find("DailyChallangeTimer").guiText;
 		dailyTimerText.fontSize = Screen.width / 60;
@@ -222,8 +222,8 @@ public class Menu_Vallavex : MonoBehaviour
         
 		print("vehicle ");
 		morecoinposs = Screen.width;
-		iTween.MoveTo(GameObject.Find("upgradePage").gameObject, iTween.Hash("y", 0.31, "time", 0.6f, "delay",0.3,"easytype", "easeOutExpo"));
-		iTween.MoveTo(GameObject.Find("Vehicle").gameObject, iTween.Hash("x", 0.53, "y", 0.7, "time", 1f, "delay", 0.3, "easytype", "easeOutExpo"));
+		iTween.MoveTo(GameObject.Find("upgradePage").gameObject, iTween.Hash("y", 0.31, "time", 0.6f, "delay",0.3,"easetype", "easeOutExpo"));
+		iTween.MoveTo(GameObject.Find("Vehicle").gameObject, iTween.Hash("x", 0.53, "y", 0.7, "time", 1f, "delay", 0.3, "easetype", "easeOutExpo"));
 
 		iTween.FadeTo (GameObject.Find ("CostBg"), iTween.Hash ("alpha", 1, "time", 0.5));
 		iTween.FadeTo (GameObject.Find ("Bikedetails"), iTween.Hash ("alpha", 1, "time", 0.1));
@@ -258,7 +258,7 @@ public class Menu_Vallavex : MonoBehaviour
 	}
 	public static void upgradePageDown()
 	{
-		iTween.MoveTo(GameObject.Find("upgradePage").gameObject, iTween.Hash("y", -10, "time", 0.8f, "delay",0.35, "easytype", "easeOutExpo"));
+		iTween.MoveTo(GameObject.Find("upgradePage").gameObject, iTween.Hash("y", -10, "time", 0.8f, "delay",0.35, "easetype", "easeOutExpo"));
 		iTween.FadeTo (GameObject.Find ("TitleName"), iTween.Hash ("alpha", 1, "time", 0.3,"delay",0.35));
 		
 		
@@ -270,28 +270,28 @@ public class Menu_Vallavex : MonoBehaviour
 	public static void storePageUp()
 	{
 		morecoinposs = Screen.width;
-		iTween.MoveTo(GameObject.Find("StorePage").gameObject, iTween.Hash("y", 0.3, "time", 0.8f, "delay",0.2,"easytype", "easeOutExpo"));
-		iTween.FadeTo(GameObject.Find("buyCoinsFreeBtn").gameObject, iTween.Hash("alpha", 1, "time", 0.5f, "delay",0, "easytype", "easeInExpo"));
-		iTween.FadeTo(GameObject.Find("buyCoinsNewBtn").gameObject, iTween.Hash("alpha", 0.2, "time", 0.5f, "delay",0, "easytype", "easeInExpo"));
+		iTween.MoveTo(GameObject.Find("StorePage").gameObject, iTween.Hash("y", 0.3, "time", 0.8f, "delay",0.2,"easetype", "easeOutExpo"));
+		iTween.FadeTo(GameObject.Find("buyCoinsFreeBtn").gameObject, iTween.Hash("alpha", 1, "time", 0.5f, "delay",0, "easetype", "easeInExpo"));
+		iTween.FadeTo(GameObject.Find("buyCoinsNewBtn").gameObject, iTween.Hash("alpha", 0.2, "time", 0.5f, "delay",0, "easetype", "easeInExpo"));
 		
 		
 		iTween.ScaleTo(GameObject.Find("buyCoinsNewBtn"), iTween.Hash("x", 0.01, "y", 0.01, "time", 0.5));	
 		iTween.ScaleTo(GameObject.Find("buyCoinsNewBtn"), iTween.Hash("x", 0.03, "y", 0.03, "time", 0.5, "delay",0.12));
 		
-		iTween.MoveTo(GameObject.Find("FreeCoinsNew").gameObject, iTween.Hash("y", -0.4, "time", 0.8f, "delay",0.3,"easytype", "easeOutExpo","islocal",true));
-		iTween.MoveTo(GameObject.Find("BuyCoinsNew").gameObject, iTween.Hash("y", 0.46, "time", 0.8f, "delay",0.3,"easytype", "easeOutExpo","islocal",true));
+		iTween.MoveTo(GameObject.Find("FreeCoinsNew").gameObject, iTween.Hash("y", -0.4, "time", 0.8f, "delay",0.3,"easetype", "easeOutExpo","islocal",true));
+		iTween.MoveTo(GameObject.Find("BuyCoinsNew").gameObject, iTween.Hash("y", 0.46, "time", 0.8f, "delay",0.3,"easetype", "easeOutExpo","islocal",true));
 		
 		
 	}
 	
 	public static void storePageDown()
 	{
-		iTween.MoveTo(GameObject.Find("StorePage").gameObject, iTween.Hash("y", -0.8, "time", 0.8f, "delay",0.3,"easytype", "easeOutExpo"));
+		iTween.MoveTo(GameObject.Find("StorePage").gameObject, iTween.Hash("y", -0.8, "time", 0.8f, "delay",0.3,"easetype", "easeOutExpo"));
 	}
 	
 	public static void settingsPageUp()
 	{
-		iTween.MoveTo(GameObject.Find("SettingsPageBribevia").gameObject, iTween.Hash("y", 0.3, "time", 0.8f, "delay",0.2,"easytype", "easeOutExpo"));
+		iTween.MoveTo(GameObject.Find("SettingsPageBribevia").gameObject, iTween.Hash("y", 0.3, "time", 0.8f, "delay",0.2,"easetype", "easeOutExpo"));
 		iTween.FadeTo(GameObject.Find("Cube"), iTween.Hash("alpha", 0.3, "time", 0.5));
 		
 		iTween.MoveTo(GameObject.Find("SoundBtn"), iTween.Hash("y", 0.11, "time", 1,  "delay",0.6));		
@@ -299,7 +299,7 @@ public class Menu_Vallavex : MonoBehaviour
 	
 	public static void settingsPageDown()
 	{
-		iTween.MoveTo(GameObject.Find("SettingsPageBribevia").gameObject, iTween.Hash("y", -0.8, "time", 0.8f, "delay",0.4,"easytype", "easeOutExpo"));
+		iTween.MoveTo(GameObject.Find("SettingsPageBribevia").gameObject, iTween.Hash("y", -0.8, "time", 0.8f, "delay",0.4,"easetype", "easeOutExpo"));
 		iTween.FadeTo(GameObject.Find("Cube"), iTween.Hash("alpha", 0, "time", 0.5));
 		
 		iTween.MoveTo(GameObject.Find("SoundBtn"), iTween.Hash("y", -1.5, "time", 1,  "delay",0.6));		
@@ -313,7 +313,7 @@ public class Menu_Vallavex : MonoBehaviour
 	public static void levelSelectionDown()
 	{
 		
-		iTween.MoveTo(GameObject.Find("SelectLevelPage").gameObject, iTween.Hash("y", -0.8, "time", 0.5f, "delay",1,"easytype", "easeOutExpo"));
+		iTween.MoveTo(GameObject.Find("SelectLevelPage").gameObject, iTween.Hash("y", -0.8, "time", 0.5f, "delay",1,"easetype", "easeOutExpo"));
 		iTween.FadeTo(GameObject.Find("Cube"), iTween.Hash("alpha", 0, "time", 0.5));
 	}
 	
@@ -322,7 +322,7 @@ public class Menu_Vallavex : MonoBehaviour
 		InUserlvlActive = true;
 		morecoinposs = -10;
 		Slidercontrol.SetActive(true);
-		iTween.MoveTo ( GameObject.Find("UserlvlPage").gameObject, iTween.Hash ("x", 0, "time", 0.6f, "delay",0.2,"easytype", "easeOutExpo"));
+		iTween.MoveTo ( GameObject.Find("UserlvlPage").gameObject, iTween.Hash ("x", 0, "time", 0.6f, "delay",0.2,"easetype", "easeOutExpo"));
 		
 	}
 	
@@ -332,7 +332,7 @@ public class Menu_Vallavex : MonoBehaviour
 		InUserlvlActive = false;
 
 		Slidercontrol.SetActive (false);
-		iTween.MoveTo ( GameObject.Find ("UserlvlPage").gameObject, iTween.Hash ("x", -2.2f, "time", 1.2f, "delay", 0.05, "easytype", "easeInExpo"));
+		iTween.MoveTo ( GameObject.Find ("UserlvlPage").gameObject, iTween.Hash ("x", -2.2f, "time", 1.2f, "delay", 0.05, "easetype", "easeInExpo"));
 		print("Is exists");
 	}
 	
@@ -404,8 +404,8 @@ public class Menu_Vallavex : MonoBehaviour
 		morecoinposs = -10;
 		iTween.ScaleTo(GameObject.Find("DialyChallengepopup").gameObject, iTween.Hash( "x", 0.55, "y", 0.6, "time", 0.4, "delay",0.05 , "easetype", "spring"));
 		iTween.FadeTo(GameObject.Find("Cube"), iTween.Hash("alpha", 0.3, "time", 0.1));
-		iTween.MoveTo ( GameObject.Find("DialychallengePlaylvlBtn").gameObject, iTween.Hash ("y", 0.3428846f, "time", 0.5f, "delay",0.05,"easytype", "easeOutExpo"));
-		iTween.MoveTo ( GameObject.Find("dailypopupclose").gameObject, iTween.Hash ( "y", 0.7537314f, "time", 0.5f, "delay",0.05,"easytype", "easeOutExpo"));
+		iTween.MoveTo ( GameObject.Find("DialychallengePlaylvlBtn").gameObject, iTween.Hash ("y", 0.3428846f, "time", 0.5f, "delay",0.05,"easetype", "easeOutExpo"));
+		iTween.MoveTo ( GameObject.Find("dailypopupclose").gameObject, iTween.Hash ( "y", 0.7537314f, "time", 0.5f, "delay",0.05,"easetype", "easeOutExpo"));
 	}
 	
 	public static void DailychallangeDown()
@@ -413,20 +413,20 @@ public class Menu_Vallavex : MonoBehaviour
 		morecoinposs = Screen.width;
 		
 		iTween.ScaleTo(GameObject.Find("DialyChallengepopup").gameObject, iTween.Hash( "x", 0, "y", 0, "time", 0.4, "delay",0.01, "easetype", "easeInBack"));
-		iTween.MoveTo ( GameObject.Find("DialychallengePlaylvlBtn").gameObject, iTween.Hash ("y", -0.3083245f, "time", 0.8f, "delay",0.01,"easytype", "easeinExpo"));
-		iTween.MoveTo ( GameObject.Find("dailypopupclose").gameObject, iTween.Hash ("y", -0.2450356f, "time", 0.8f, "delay",0.01,"easytype", "easeInExpo"));
+		iTween.MoveTo ( GameObject.Find("DialychallengePlaylvlBtn").gameObject, iTween.Hash ("y", -0.3083245f, "time", 0.8f, "delay",0.01,"easetype", "easeinExpo"));
+		iTween.MoveTo ( GameObject.Find("dailypopupclose").gameObject, iTween.Hash ("y", -0.2450356f, "time", 0.8f, "delay",0.01,"easetype", "easeInExpo"));
 	}
 	
 	public static void SelectthemeUp()
 	{
 		Inselectthemeactive = true;
-		iTween.MoveTo ( GameObject.Find ("SelectThemePage").gameObject, iTween.Hash ("y", 0.3, "time", 0.8f, "delay",0.1,"easytype", "easeOutExpo"));
+		iTween.MoveTo ( GameObject.Find ("SelectThemePage").gameObject, iTween.Hash ("y", 0.3, "time", 0.8f, "delay",0.1,"easetype", "easeOutExpo"));
 	}
 	
 	public static void SelectthemeDown()
 	{
 		Inselectthemeactive = false;
-		iTween.MoveTo ( GameObject.Find ("SelectThemePage").gameObject, iTween.Hash ("y", -1.4f, "time", 0.8f, "delay",0.05,"easytype", "easeInExpo"));
+		iTween.MoveTo ( GameObject.Find ("SelectThemePage").gameObject, iTween.Hash ("y", -1.4f, "time", 0.8f, "delay",0.05,"easetype", "easeInExpo"));
 	}
 	
 	#endregion

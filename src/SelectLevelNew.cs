@@ -88,11 +88,11 @@ public class SelectLevelNew : MonoBehaviour {
 				
 				if (movingLevels == 2) {
 					
-					iTween.MoveTo (allLevels.gameObject, iTween.Hash ("x", -9.2, "time", 0.8f, "delay", 0.02, "easytype", "easeOutExpo", "islocal", true));
+					iTween.MoveTo (allLevels.gameObject, iTween.Hash ("x", -9.2, "time", 0.8f, "delay", 0.02, "easetype", "easeOutExpo", "islocal", true));
 					
 				} else if (movingLevels == 3) {
 					
-					iTween.MoveTo (allLevels.gameObject, iTween.Hash ("x", -18.5, "time", 0.8f, "delay", 0.02, "easytype", "easeOutExpo", "islocal", true));
+					iTween.MoveTo (allLevels.gameObject, iTween.Hash ("x", -18.5, "time", 0.8f, "delay", 0.02, "easetype", "easeOutExpo", "islocal", true));
 					
 				}
 				print ("this is nextSelLevel btn 1 : " + movingLevels);
@@ -108,11 +108,11 @@ public class SelectLevelNew : MonoBehaviour {
 				movingLevels--;
 				if (movingLevels == 1) {
 					
-					iTween.MoveTo (allLevels.gameObject, iTween.Hash ("x", 0.3, "time", 0.8f, "delay", 0.02, "easytype", "easeOutExpo", "islocal", true));
+					iTween.MoveTo (allLevels.gameObject, iTween.Hash ("x", 0.3, "time", 0.8f, "delay", 0.02, "easetype", "easeOutExpo", "islocal", true));
 					
 				} else if (movingLevels == 2) {
 					
-					iTween.MoveTo (allLevels.gameObject, iTween.Hash ("x", -9, "time", 0.8f, "delay", 0.02, "easytype", "easeOutExpo", "islocal", true));
+					iTween.MoveTo (allLevels.gameObject, iTween.Hash ("x", -9, "time", 0.8f, "delay", 0.02, "easetype", "easeOutExpo", "islocal", true));
 					
 				}
 				print ("this is prevSelLevel btn : " + movingLevels);

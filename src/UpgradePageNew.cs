@@ -9,21 +9,21 @@ public class UpgradePageNew : MonoBehaviour
 	// Use this for initialization
 	void Start () 
 		{
-				iTween.FadeTo(chooseBike.gameObject, iTween.Hash("alpha", 1, "time", 0.5f, "delay", 0,"easytype","easeInExpo"));
-				iTween.FadeTo(ChooseHelmat.gameObject, iTween.Hash("alpha", 0.2, "time", 0.5f, "delay", 0,"easytype","easeInExpo"));
-				iTween.FadeTo(chooseJacket.gameObject, iTween.Hash("alpha", 0.2, "time", 0.5f, "delay", 0,"easytype","easeInExpo"));
-				iTween.FadeTo(choosePants.gameObject, iTween.Hash("alpha", 0.2, "time", 0.5f, "delay", 0,"easytype","easeInExpo"));
-			iTween.FadeTo(choosePacks.gameObject, iTween.Hash("alpha", 0.2, "time", 0.5f, "delay", 0,"easytype","easeInExpo"));
-				iTween.MoveTo(allBikesIn.gameObject, iTween.Hash("x", 1.42, "time", 0.5f, "delay", 0.05, "easytype", "easeOutExpo", "islocal", true));
-				iTween.MoveTo(allHelmatsIn.gameObject, iTween.Hash("x",5 , "time", 0.5f, "delay", 0.05, "easytype", "easeOutExpo", "islocal", true));
-				iTween.MoveTo(allJacketsIn.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easytype", "easeOutExpo", "islocal", true));
-			iTween.MoveTo(allpantsIn.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easytype", "easeOutExpo", "islocal", true));
-			iTween.MoveTo(allPacksIn.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easytype", "easeOutExpo", "islocal", true));
-				iTween.MoveTo(BikesAndBtns.gameObject, iTween.Hash("x", 0.65, "time", 0.5f, "delay", 0.05, "easytype", "easeOutExpo", "islocal", true));
-				iTween.MoveTo(HelmatsAndBtns.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easytype", "easeOutExpo", "islocal", true));
-				iTween.MoveTo(JacketsAndBtns.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easytype", "easeOutExpo", "islocal", true));
-			iTween.MoveTo(PantsAndBtns.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easytype", "easeOutExpo", "islocal", true));
-			iTween.MoveTo(PacksAndBtns.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easytype", "easeOutExpo", "islocal", true));
+				iTween.FadeTo(chooseBike.gameObject, iTween.Hash("alpha", 1, "time", 0.5f, "delay", 0,"easetype","easeInExpo"));
+				iTween.FadeTo(ChooseHelmat.gameObject, iTween.Hash("alpha", 0.2, "time", 0.5f, "delay", 0,"easetype","easeInExpo"));
+				iTween.FadeTo(chooseJacket.gameObject, iTween.Hash("alpha", 0.2, "time", 0.5f, "delay", 0,"easetype","easeInExpo"));
+				iTween.FadeTo(choosePants.gameObject, iTween.Hash("alpha", 0.2, "time", 0.5f, "delay", 0,"easetype","easeInExpo"));
+			iTween.FadeTo(choosePacks.gameObject, iTween.Hash("alpha", 0.2, "time", 0.5f, "delay", 0,"easetype","easeInExpo"));
+				iTween.MoveTo(allBikesIn.gameObject, iTween.Hash("x", 1.42, "time", 0.5f, "delay", 0.05, "easetype", "easeOutExpo", "islocal", true));
+				iTween.MoveTo(allHelmatsIn.gameObject, iTween.Hash("x",5 , "time", 0.5f, "delay", 0.05, "easetype", "easeOutExpo", "islocal", true));
+				iTween.MoveTo(allJacketsIn.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easetype", "easeOutExpo", "islocal", true));
+			iTween.MoveTo(allpantsIn.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easetype", "easeOutExpo", "islocal", true));
+			iTween.MoveTo(allPacksIn.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easetype", "easeOutExpo", "islocal", true));
+				iTween.MoveTo(BikesAndBtns.gameObject, iTween.Hash("x", 0.65, "time", 0.5f, "delay", 0.05, "easetype", "easeOutExpo", "islocal", true));
+				iTween.MoveTo(HelmatsAndBtns.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easetype", "easeOutExpo", "islocal", true));
+				iTween.MoveTo(JacketsAndBtns.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easetype", "easeOutExpo", "islocal", true));
+			iTween.MoveTo(PantsAndBtns.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easetype", "easeOutExpo", "islocal", true));
+			iTween.MoveTo(PacksAndBtns.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easetype", "easeOutExpo", "islocal", true));
 	
 		}
 	
@@ -133,11 +133,11 @@ public class UpgradePageNew : MonoBehaviour
 								movingBikes +=1;
 								if (movingBikes==2)
 									{
-											iTween.MoveTo (allBikesIn.gameObject, iTween.Hash ("y", -0.4, "time", 0.8f, "delay", 0.3, "easytype", "easeOutExpo", "islocal", true));		
+											iTween.MoveTo (allBikesIn.gameObject, iTween.Hash ("y", -0.4, "time", 0.8f, "delay", 0.3, "easetype", "easeOutExpo", "islocal", true));		
 									}
 								else if (movingBikes==3)
 									{
-											iTween.MoveTo (allBikesIn.gameObject, iTween.Hash ("y", 0.6, "time", 0.8f, "delay", 0.3, "easytype", "easeOutExpo", "islocal", true));		
+											iTween.MoveTo (allBikesIn.gameObject, iTween.Hash ("y", 0.6, "time", 0.8f, "delay", 0.3, "easetype", "easeOutExpo", "islocal", true));		
 
 									}
 								print ("this is nextSelLevel btn 1 : " + movingBikes);
@@ -152,11 +152,11 @@ public class UpgradePageNew : MonoBehaviour
 								movingBikes -=1;
 								if (movingBikes==1)
 									{
-											iTween.MoveTo (allBikesIn.gameObject, iTween.Hash ("y", -1.42, "time", 0.8f, "delay", 0.3, "easytype", "easeOutExpo", "islocal", true));		
+											iTween.MoveTo (allBikesIn.gameObject, iTween.Hash ("y", -1.42, "time", 0.8f, "delay", 0.3, "easetype", "easeOutExpo", "islocal", true));		
 									}
 								else if (movingBikes==2)
 									{
-											iTween.MoveTo (allBikesIn.gameObject, iTween.Hash ("y", -0.4, "time", 0.8f, "delay", 0.3, "easytype", "easeOutExpo", "islocal", true));		
+											iTween.MoveTo (allBikesIn.gameObject, iTween.Hash ("y", -0.4, "time", 0.8f, "delay", 0.3, "easetype", "easeOutExpo", "islocal", true));		
 											
 									}
 								print ("this is prevSelLevel btn : " + movingBikes);
@@ -172,10 +172,10 @@ public class UpgradePageNew : MonoBehaviour
 				
 								movingHelmat +=1;
 								if (movingHelmat == 2) {
-										iTween.MoveTo (allHelmatsIn.gameObject, iTween.Hash ("y", -0.4, "time", 0.8f, "delay", 0.3, "easytype", "easeOutExpo", "islocal", true));		
+										iTween.MoveTo (allHelmatsIn.gameObject, iTween.Hash ("y", -0.4, "time", 0.8f, "delay", 0.3, "easetype", "easeOutExpo", "islocal", true));		
 
 						} else if (movingHelmat == 3) {
-										iTween.MoveTo (allHelmatsIn.gameObject, iTween.Hash ("y", 0.6, "time", 0.8f, "delay", 0.3, "easytype", "easeOutExpo", "islocal", true));		
+										iTween.MoveTo (allHelmatsIn.gameObject, iTween.Hash ("y", 0.6, "time", 0.8f, "delay", 0.3, "easetype", "easeOutExpo", "islocal", true));		
 						}
 								print ("this is nextSelLevel btn 1 : " + movingHelmat);
 						}
@@ -187,10 +187,10 @@ public class UpgradePageNew : MonoBehaviour
 						if (movingHelmat > 1) {
 								movingHelmat -=1;
 								if (movingHelmat == 1) {
-										iTween.MoveTo (allHelmatsIn.gameObject, iTween.Hash ("y", -1.42, "time", 0.8f, "delay", 0.3, "easytype", "easeOutExpo", "islocal", true));		
+										iTween.MoveTo (allHelmatsIn.gameObject, iTween.Hash ("y", -1.42, "time", 0.8f, "delay", 0.3, "easetype", "easeOutExpo", "islocal", true));		
 
 						} else if (movingHelmat == 2) {
-										iTween.MoveTo (allHelmatsIn.gameObject, iTween.Hash ("y", -0.4, "time", 0.8f, "delay", 0.3, "easytype", "easeOutExpo", "islocal", true));		
+										iTween.MoveTo (allHelmatsIn.gameObject, iTween.Hash ("y", -0.4, "time", 0.8f, "delay", 0.3, "easetype", "easeOutExpo", "islocal", true));		
 								
 						}
 								print ("this is prevSelLevel btn : " + movingHelmat);
@@ -206,11 +206,11 @@ public class UpgradePageNew : MonoBehaviour
 					movingJacket +=1;
 					if (movingJacket==2)
 					{
-						iTween.MoveTo (allJacketsIn.gameObject, iTween.Hash ("y", -0.4, "time", 0.8f, "delay", 0.3, "easytype", "easeOutExpo", "islocal", true));		
+						iTween.MoveTo (allJacketsIn.gameObject, iTween.Hash ("y", -0.4, "time", 0.8f, "delay", 0.3, "easetype", "easeOutExpo", "islocal", true));		
 					}
 					else if (movingJacket==3)
 					{
-						iTween.MoveTo (allJacketsIn.gameObject, iTween.Hash ("y", 0.6, "time", 0.8f, "delay", 0.3, "easytype", "easeOutExpo", "islocal", true));		
+						iTween.MoveTo (allJacketsIn.gameObject, iTween.Hash ("y", 0.6, "time", 0.8f, "delay", 0.3, "easetype", "easeOutExpo", "islocal", true));		
 						
 					}
 						print ("this is nextSelLevel btn 1 : " + movingJacket);
@@ -224,11 +224,11 @@ public class UpgradePageNew : MonoBehaviour
 					movingJacket -=1;
 					if (movingJacket==1)
 					{
-						iTween.MoveTo (allJacketsIn.gameObject, iTween.Hash ("y", -1.42, "time", 0.8f, "delay", 0.3, "easytype", "easeOutExpo", "islocal", true));		
+						iTween.MoveTo (allJacketsIn.gameObject, iTween.Hash ("y", -1.42, "time", 0.8f, "delay", 0.3, "easetype", "easeOutExpo", "islocal", true));		
 					}
 					else if (movingJacket==2)
 					{
-						iTween.MoveTo (allJacketsIn.gameObject, iTween.Hash ("y", -0.4, "time", 0.8f, "delay", 0.3, "easytype", "easeOutExpo", "islocal", true));		
+						iTween.MoveTo (allJacketsIn.gameObject, iTween.Hash ("y", -0.4, "time", 0.8f, "delay", 0.3, "easetype", "easeOutExpo", "islocal", true));		
 						
 					}
 					print ("this is prevSelLevel btn : " + movingJacket);
@@ -245,11 +245,11 @@ public class UpgradePageNew : MonoBehaviour
 					movingPant +=1;
 					if (movingPant==2)
 					{
-						iTween.MoveTo (allpantsIn.gameObject, iTween.Hash ("y", -0.4, "time", 0.8f, "delay", 0.3, "easytype", "easeOutExpo", "islocal", true));		
+						iTween.MoveTo (allpantsIn.gameObject, iTween.Hash ("y", -0.4, "time", 0.8f, "delay", 0.3, "easetype", "easeOutExpo", "islocal", true));		
 					}
 					else if (movingPant==3)
 					{
-						iTween.MoveTo (allpantsIn.gameObject, iTween.Hash ("y", 0.6, "time", 0.8f, "delay", 0.3, "easytype", "easeOutExpo", "islocal", true));		
+						iTween.MoveTo (allpantsIn.gameObject, iTween.Hash ("y", 0.6, "time", 0.8f, "delay", 0.3, "easetype", "easeOutExpo", "islocal", true));		
 						
 					}
 						print ("this is nextSelLevel btn 1 : " + movingPant);
@@ -263,11 +263,11 @@ public class UpgradePageNew : MonoBehaviour
 					movingPant -=1;
 					if (movingPant==1)
 					{
-						iTween.MoveTo (allpantsIn.gameObject, iTween.Hash ("y", -1.42, "time", 0.8f, "delay", 0.3, "easytype", "easeOutExpo", "islocal", true));		
+						iTween.MoveTo (allpantsIn.gameObject, iTween.Hash ("y", -1.42, "time", 0.8f, "delay", 0.3, "easetype", "easeOutExpo", "islocal", true));		
 					}
 					else if (movingPant==2)
 					{
-						iTween.MoveTo (allpantsIn.gameObject, iTween.Hash ("y", -0.4, "time", 0.8f, "delay", 0.3, "easytype", "easeOutExpo", "islocal", true));		
+						iTween.MoveTo (allpantsIn.gameObject, iTween.Hash ("y", -0.4, "time", 0.8f, "delay", 0.3, "easetype", "easeOutExpo", "islocal", true));		
 						
 					}
 					print ("this is prevSelLevel btn : " + movingPant);
@@ -284,11 +284,11 @@ public class UpgradePageNew : MonoBehaviour
 					movingTotalPack +=1;
 					if (movingTotalPack==2)
 					{
-						iTween.MoveTo (allPacksIn.gameObject, iTween.Hash ("y", -0.4, "time", 0.8f, "delay", 0.3, "easytype", "easeOutExpo", "islocal", true));		
+						iTween.MoveTo (allPacksIn.gameObject, iTween.Hash ("y", -0.4, "time", 0.8f, "delay", 0.3, "easetype", "easeOutExpo", "islocal", true));		
 					}
 					else if (movingTotalPack==3)
 					{
-						iTween.MoveTo (allPacksIn.gameObject, iTween.Hash ("y", 0.6, "time", 0.8f, "delay", 0.3, "easytype", "easeOutExpo", "islocal", true));		
+						iTween.MoveTo (allPacksIn.gameObject, iTween.Hash ("y", 0.6, "time", 0.8f, "delay", 0.3, "easetype", "easeOutExpo", "islocal", true));		
 						
 					}
 						print ("this is nextSelLevel btn 1 : " + movingTotalPack);
@@ -302,11 +302,11 @@ public class UpgradePageNew : MonoBehaviour
 					movingTotalPack -=1;
 					if (movingTotalPack==1)
 					{
-						iTween.MoveTo (allPacksIn.gameObject, iTween.Hash ("y", -1.42, "time", 0.8f, "delay", 0.3, "easytype", "easeOutExpo", "islocal", true));		
+						iTween.MoveTo (allPacksIn.gameObject, iTween.Hash ("y", -1.42, "time", 0.8f, "delay", 0.3, "easetype", "easeOutExpo", "islocal", true));		
 					}
 					else if (movingTotalPack==2)
 					{
-						iTween.MoveTo (allPacksIn.gameObject, iTween.Hash ("y", -0.4, "time", 0.8f, "delay", 0.3, "easytype", "easeOutExpo", "islocal", true));		
+						iTween.MoveTo (allPacksIn.gameObject, iTween.Hash ("y", -0.4, "time", 0.8f, "delay", 0.3, "easetype", "easeOutExpo", "islocal", true));		
 						
 					}
 					print ("this is prevSelLevel btn : " + movingTotalPack);
@@ -317,22 +317,22 @@ public class UpgradePageNew : MonoBehaviour
 			if (chooseBike.GetScreenRect ().Contains (position)) {
 					iTween.ScaleTo (GameObject.Find("ChooseBike"), iTween.Hash("x", 0 , "y",0 , "time", 0.5));
 					iTween.ScaleTo (GameObject.Find("ChooseBike"), iTween.Hash("x", 0.01 , "y", 0.01 , "time", 0.5, "delay", 0.12));
-					iTween.FadeTo(chooseBike.gameObject, iTween.Hash("alpha", 1, "time", 0.5f, "delay", 0,"easytype","easeInExpo"));
-					iTween.FadeTo(ChooseHelmat.gameObject, iTween.Hash("alpha", 0.2, "time", 0.5f, "delay", 0,"easytype","easeInExpo"));
-					iTween.FadeTo(chooseJacket.gameObject, iTween.Hash("alpha", 0.2, "time", 0.5f, "delay", 0,"easytype","easeInExpo"));
-					iTween.FadeTo(choosePants.gameObject, iTween.Hash("alpha", 0.2, "time", 0.5f, "delay", 0,"easytype","easeInExpo"));
-				iTween.FadeTo(choosePacks.gameObject, iTween.Hash("alpha", 0.2, "time", 0.5f, "delay", 0,"easytype","easeInExpo"));
-					iTween.MoveTo(BikesAndBtns.gameObject, iTween.Hash("x", 0.65, "time", 0.5f, "delay", 0.05, "easytype", "easeOutExpo", "islocal", true));
-					iTween.MoveTo(HelmatsAndBtns.gameObject, iTween.Hash("x",5 , "time", 0.5f, "delay", 0.05, "easytype", "easeOutExpo", "islocal", true));
-					iTween.MoveTo(JacketsAndBtns.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easytype", "easeOutExpo", "islocal", true));
-				iTween.MoveTo(PantsAndBtns.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easytype", "easeOutExpo", "islocal", true));
-				iTween.MoveTo(PacksAndBtns.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easytype", "easeOutExpo", "islocal", true));
+					iTween.FadeTo(chooseBike.gameObject, iTween.Hash("alpha", 1, "time", 0.5f, "delay", 0,"easetype","easeInExpo"));
+					iTween.FadeTo(ChooseHelmat.gameObject, iTween.Hash("alpha", 0.2, "time", 0.5f, "delay", 0,"easetype","easeInExpo"));
+					iTween.FadeTo(chooseJacket.gameObject, iTween.Hash("alpha", 0.2, "time", 0.5f, "delay", 0,"easetype","easeInExpo"));
+					iTween.FadeTo(choosePants.gameObject, iTween.Hash("alpha", 0.2, "time", 0.5f, "delay", 0,"easetype","easeInExpo"));
+				iTween.FadeTo(choosePacks.gameObject, iTween.Hash("alpha", 0.2, "time", 0.5f, "delay", 0,"easetype","easeInExpo"));
+					iTween.MoveTo(BikesAndBtns.gameObject, iTween.Hash("x", 0.65, "time", 0.5f, "delay", 0.05, "easetype", "easeOutExpo", "islocal", true));
+					iTween.MoveTo(HelmatsAndBtns.gameObject, iTween.Hash("x",5 , "time", 0.5f, "delay", 0.05, "easetype", "easeOutExpo", "islocal", true));
+					iTween.MoveTo(JacketsAndBtns.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easetype", "easeOutExpo", "islocal", true));
+				iTween.MoveTo(PantsAndBtns.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easetype", "easeOutExpo", "islocal", true));
+				iTween.MoveTo(PacksAndBtns.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easetype", "easeOutExpo", "islocal", true));
 	
-					iTween.MoveTo(allBikesIn.gameObject, iTween.Hash("x", 1.42 , "time", 0.5f, "delay", 0.05,"easytype","easeOutExpo", "islocal", true));
-					iTween.MoveTo(allHelmatsIn.gameObject, iTween.Hash("x",5 , "time", 0.5f, "delay", 0.05,"easytype","easeOutExpo", "islocal", true));
-					iTween.MoveTo(allJacketsIn.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05,"easytype","easeOutExpo", "islocal", true));
-				iTween.MoveTo(allpantsIn.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05,"easytype","easeOutExpo", "islocal", true));
-				iTween.MoveTo(allPacksIn.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05,"easytype","easeOutExpo", "islocal", true));
+					iTween.MoveTo(allBikesIn.gameObject, iTween.Hash("x", 1.42 , "time", 0.5f, "delay", 0.05,"easetype","easeOutExpo", "islocal", true));
+					iTween.MoveTo(allHelmatsIn.gameObject, iTween.Hash("x",5 , "time", 0.5f, "delay", 0.05,"easetype","easeOutExpo", "islocal", true));
+					iTween.MoveTo(allJacketsIn.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05,"easetype","easeOutExpo", "islocal", true));
+				iTween.MoveTo(allpantsIn.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05,"easetype","easeOutExpo", "islocal", true));
+				iTween.MoveTo(allPacksIn.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05,"easetype","easeOutExpo", "islocal", true));
 				iTween.MoveTo (Menu.Mee.Cost.gameObject, iTween.Hash ("y", 15, "time", 0.5,"easetype","Linear"));
 			iTween.FadeTo(GameObject.Find("Bikedetails"), iTween.Hash("alpha", 1, "time", 0.1));
 						print ("this is choose bike"); 
@@ -342,22 +342,22 @@ public class UpgradePageNew : MonoBehaviour
 				if (ChooseHelmat.GetScreenRect ().Contains (position)) {
 						iTween.ScaleTo (GameObject.Find("ChooseHelmat"), iTween.Hash("x", 0, "y",0 , "time", 0.5));
 						iTween.ScaleTo (GameObject.Find("ChooseHelmat"), iTween.Hash("x", 0.01 , "y", 0.01 , "time", 0.5, "delay", 0.12));
-						iTween.MoveTo(allBikesIn.gameObject, iTween.Hash("x", 5 , "time", 0.5f, "delay", 0.05,"easytype","easeOutExpo", "islocal", true));
-						iTween.MoveTo(allHelmatsIn.gameObject, iTween.Hash("x",1.42 , "time", 0.5f, "delay", 0.05,"easytype","easeOutExpo", "islocal", true));
-						iTween.MoveTo(allJacketsIn.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05,"easytype","easeOutExpo", "islocal", true));
-				iTween.MoveTo(allpantsIn.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05,"easytype","easeOutExpo", "islocal", true));
-				iTween.MoveTo(allPacksIn.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05,"easytype","easeOutExpo", "islocal", true));
+						iTween.MoveTo(allBikesIn.gameObject, iTween.Hash("x", 5 , "time", 0.5f, "delay", 0.05,"easetype","easeOutExpo", "islocal", true));
+						iTween.MoveTo(allHelmatsIn.gameObject, iTween.Hash("x",1.42 , "time", 0.5f, "delay", 0.05,"easetype","easeOutExpo", "islocal", true));
+						iTween.MoveTo(allJacketsIn.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05,"easetype","easeOutExpo", "islocal", true));
+				iTween.MoveTo(allpantsIn.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05,"easetype","easeOutExpo", "islocal", true));
+				iTween.MoveTo(allPacksIn.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05,"easetype","easeOutExpo", "islocal", true));
 
-						iTween.FadeTo(chooseBike.gameObject, iTween.Hash("alpha", 0.2, "time", 0.5f, "delay", 0,"easytype","easeInExpo"));
-						iTween.FadeTo(ChooseHelmat.gameObject, iTween.Hash("alpha", 1, "time", 0.5f, "delay", 0,"easytype","easeInExpo"));
-						iTween.FadeTo(chooseJacket.gameObject, iTween.Hash("alpha", 0.2, "time", 0.5f, "delay", 0,"easytype","easeInExpo"));
-						iTween.FadeTo(choosePants.gameObject, iTween.Hash("alpha", 0.2, "time", 0.5f, "delay", 0,"easytype","easeInExpo"));
-					iTween.FadeTo(choosePacks.gameObject, iTween.Hash("alpha", 0.2, "time", 0.5f, "delay", 0,"easytype","easeInExpo"));
-						iTween.MoveTo(BikesAndBtns.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easytype", "easeOutExpo", "islocal", true));
-						iTween.MoveTo(HelmatsAndBtns.gameObject, iTween.Hash("x",0.65 , "time", 0.5f, "delay", 0.05, "easytype", "easeOutExpo", "islocal", true));
-						iTween.MoveTo(JacketsAndBtns.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easytype", "easeOutExpo", "islocal", true));
-				iTween.MoveTo(PantsAndBtns.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easytype", "easeOutExpo", "islocal", true));
-				iTween.MoveTo(PacksAndBtns.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easytype", "easeOutExpo", "islocal", true));
+						iTween.FadeTo(chooseBike.gameObject, iTween.Hash("alpha", 0.2, "time", 0.5f, "delay", 0,"easetype","easeInExpo"));
+						iTween.FadeTo(ChooseHelmat.gameObject, iTween.Hash("alpha", 1, "time", 0.5f, "delay", 0,"easetype","easeInExpo"));
+						iTween.FadeTo(chooseJacket.gameObject, iTween.Hash("alpha", 0.2, "time", 0.5f, "delay", 0,"easetype","easeInExpo"));
+						iTween.FadeTo(choosePants.gameObject, iTween.Hash("alpha", 0.2, "time", 0.5f, "delay", 0,"easetype","easeInExpo"));
+					iTween.FadeTo(choosePacks.gameObject, iTween.Hash("alpha", 0.2, "time", 0.5f, "delay", 0,"easetype","easeInExpo"));
+						iTween.MoveTo(BikesAndBtns.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easetype", "easeOutExpo", "islocal", true));
+						iTween.MoveTo(HelmatsAndBtns.gameObject, iTween.Hash("x",0.65 , "time", 0.5f, "delay", 0.05, "easetype", "easeOutExpo", "islocal", true));
+						iTween.MoveTo(JacketsAndBtns.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easetype", "easeOutExpo", "islocal", true));
+				iTween.MoveTo(PantsAndBtns.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easetype", "easeOutExpo", "islocal", true));
+				iTween.MoveTo(PacksAndBtns.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easetype", "easeOutExpo", "islocal", true));
 	
 	
 						
@@ -382,21 +382,21 @@ public class UpgradePageNew : MonoBehaviour
 					if (chooseJacket.GetScreenRect ().Contains (position)) {
 							iTween.ScaleTo (GameObject.Find("ChooseJacket"), iTween.Hash("x", 0, "y",0 , "time", 0.5));
 							iTween.ScaleTo (GameObject.Find("ChooseJacket"), iTween.Hash("x", 0.01 , "y", 0.01 , "time", 0.5, "delay", 0.12));
-							iTween.MoveTo(allBikesIn.gameObject, iTween.Hash("x", 5 , "time", 0.5f, "delay", 0.05,"easytype","easeOutExpo", "islocal", true));
-							iTween.MoveTo(allHelmatsIn.gameObject, iTween.Hash("x",5 , "time", 0.5f, "delay", 0.05,"easytype","easeOutExpo", "islocal", true));
-							iTween.MoveTo(allJacketsIn.gameObject, iTween.Hash("x", 1.42, "time", 0.5f, "delay", 0.05,"easytype","easeOutExpo", "islocal", true));
-					iTween.MoveTo(allpantsIn.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05,"easytype","easeOutExpo", "islocal", true));
-					iTween.MoveTo(allPacksIn.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05,"easytype","easeOutExpo", "islocal", true));
-							iTween.FadeTo(chooseBike.gameObject, iTween.Hash("alpha", 0.2, "time", 0.5f, "delay", 0,"easytype","easeInExpo"));
-							iTween.FadeTo(ChooseHelmat.gameObject, iTween.Hash("alpha", 0.2, "time", 0.5f, "delay", 0,"easytype","easeInExpo"));
-							iTween.FadeTo(chooseJacket.gameObject, iTween.Hash("alpha", 1, "time", 0.5f, "delay", 0,"easytype","easeInExpo"));
-							iTween.FadeTo(choosePants.gameObject, iTween.Hash("alpha", 0.2, "time", 0.5f, "delay", 0,"easytype","easeInExpo"));
-						iTween.FadeTo(choosePacks.gameObject, iTween.Hash("alpha", 0.2, "time", 0.5f, "delay", 0,"easytype","easeInExpo"));
-							iTween.MoveTo(BikesAndBtns.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easytype", "easeOutExpo", "islocal", true));
-							iTween.MoveTo(HelmatsAndBtns.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easytype", "easeOutExpo", "islocal", true));
-							iTween.MoveTo(JacketsAndBtns.gameObject, iTween.Hash("x", 0.65, "time", 0.5f, "delay", 0.05, "easytype", "easeOutExpo", "islocal", true));
-					iTween.MoveTo(PantsAndBtns.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easytype", "easeOutExpo", "islocal", true));
-					iTween.MoveTo(PacksAndBtns.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easytype", "easeOutExpo", "islocal", true));
+							iTween.MoveTo(allBikesIn.gameObject, iTween.Hash("x", 5 , "time", 0.5f, "delay", 0.05,"easetype","easeOutExpo", "islocal", true));
+							iTween.MoveTo(allHelmatsIn.gameObject, iTween.Hash("x",5 , "time", 0.5f, "delay", 0.05,"easetype","easeOutExpo", "islocal", true));
+							iTween.MoveTo(allJacketsIn.gameObject, iTween.Hash("x", 1.42, "time", 0.5f, "delay", 0.05,"easetype","easeOutExpo", "islocal", true));
+					iTween.MoveTo(allpantsIn.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05,"easetype","easeOutExpo", "islocal", true));
+					iTween.MoveTo(allPacksIn.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05,"easetype","easeOutExpo", "islocal", true));
+							iTween.FadeTo(chooseBike.gameObject, iTween.Hash("alpha", 0.2, "time", 0.5f, "delay", 0,"easetype","easeInExpo"));
+							iTween.FadeTo(ChooseHelmat.gameObject, iTween.Hash("alpha", 0.2, "time", 0.5f, "delay", 0,"easetype","easeInExpo"));
+							iTween.FadeTo(chooseJacket.gameObject, iTween.Hash("alpha", 1, "time", 0.5f, "delay", 0,"easetype","easeInExpo"));
+							iTween.FadeTo(choosePants.gameObject, iTween.Hash("alpha", 0.2, "time", 0.5f, "delay", 0,"easetype","easeInExpo"));
+						iTween.FadeTo(choosePacks.gameObject, iTween.Hash("alpha", 0.2, "time", 0.5f, "delay", 0,"easetype","easeInExpo"));
+							iTween.MoveTo(BikesAndBtns.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easetype", "easeOutExpo", "islocal", true));
+							iTween.MoveTo(HelmatsAndBtns.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easetype", "easeOutExpo", "islocal", true));
+							iTween.MoveTo(JacketsAndBtns.gameObject, iTween.Hash("x", 0.65, "time", 0.5f, "delay", 0.05, "easetype", "easeOutExpo", "islocal", true));
+					iTween.MoveTo(PantsAndBtns.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easetype", "easeOutExpo", "islocal", true));
+					iTween.MoveTo(PacksAndBtns.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easetype", "easeOutExpo", "islocal", true));
 						
 							iTween.ScaleTo (GameObject.Find ("Jacket1"), iTween.Hash ("x", -0.03 , "y",-0.03 , "time", 0.8, "delay", 0.6));
 							iTween.ScaleTo (GameObject.Find ("Jacket2"), iTween.Hash ("x", -0.03 , "y", -0.03, "time", 0.9, "delay", 0.8));
@@ -417,21 +417,21 @@ public class UpgradePageNew : MonoBehaviour
 			if (choosePants.GetScreenRect ().Contains (position)) {
 					iTween.ScaleTo (GameObject.Find("ChoosePants"), iTween.Hash("x", 0, "y",0 , "time", 0.5));
 					iTween.ScaleTo (GameObject.Find("ChoosePants"), iTween.Hash("x", 0.01 , "y", 0.01 , "time", 0.5, "delay", 0.12));
-					iTween.MoveTo(allBikesIn.gameObject, iTween.Hash("x", 5 , "time", 0.5f, "delay", 0.05,"easytype","easeOutExpo", "islocal", true));
-					iTween.MoveTo(allHelmatsIn.gameObject, iTween.Hash("x",5 , "time", 0.5f, "delay", 0.05,"easytype","easeOutExpo", "islocal", true));
-					iTween.MoveTo(allJacketsIn.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05,"easytype","easeOutExpo", "islocal", true));
-					iTween.MoveTo(allpantsIn.gameObject, iTween.Hash("x", 1.42, "time", 0.5f, "delay", 0.05,"easytype","easeOutExpo", "islocal", true));
-					iTween.MoveTo(allPacksIn.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05,"easytype","easeOutExpo", "islocal", true));
-					iTween.FadeTo(chooseBike.gameObject, iTween.Hash("alpha", 0.2, "time", 0.5f, "delay", 0,"easytype","easeInExpo"));
-					iTween.FadeTo(ChooseHelmat.gameObject, iTween.Hash("alpha", 0.2, "time", 0.5f, "delay", 0,"easytype","easeInExpo"));
-					iTween.FadeTo(chooseJacket.gameObject, iTween.Hash("alpha", 0.2, "time", 0.5f, "delay", 0,"easytype","easeInExpo"));
-					iTween.FadeTo(choosePants.gameObject, iTween.Hash("alpha", 1, "time", 0.5f, "delay", 0,"easytype","easeInExpo"));
-				iTween.FadeTo(choosePacks.gameObject, iTween.Hash("alpha", 0.2, "time", 0.5f, "delay", 0,"easytype","easeInExpo"));
-					iTween.MoveTo(BikesAndBtns.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easytype", "easeOutExpo", "islocal", true));
-					iTween.MoveTo(HelmatsAndBtns.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easytype", "easeOutExpo", "islocal", true));
-					iTween.MoveTo(JacketsAndBtns.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easytype", "easeOutExpo", "islocal", true));
-				iTween.MoveTo(PantsAndBtns.gameObject, iTween.Hash("x", 0.65, "time", 0.5f, "delay", 0.05, "easytype", "easeOutExpo", "islocal", true));
-				iTween.MoveTo(PacksAndBtns.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easytype", "easeOutExpo", "islocal", true));
+					iTween.MoveTo(allBikesIn.gameObject, iTween.Hash("x", 5 , "time", 0.5f, "delay", 0.05,"easetype","easeOutExpo", "islocal", true));
+					iTween.MoveTo(allHelmatsIn.gameObject, iTween.Hash("x",5 , "time", 0.5f, "delay", 0.05,"easetype","easeOutExpo", "islocal", true));
+					iTween.MoveTo(allJacketsIn.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05,"easetype","easeOutExpo", "islocal", true));
+					iTween.MoveTo(allpantsIn.gameObject, iTween.Hash("x", 1.42, "time", 0.5f, "delay", 0.05,"easetype","easeOutExpo", "islocal", true));
+					iTween.MoveTo(allPacksIn.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05,"easetype","easeOutExpo", "islocal", true));
+					iTween.FadeTo(chooseBike.gameObject, iTween.Hash("alpha", 0.2, "time", 0.5f, "delay", 0,"easetype","easeInExpo"));
+					iTween.FadeTo(ChooseHelmat.gameObject, iTween.Hash("alpha", 0.2, "time", 0.5f, "delay", 0,"easetype","easeInExpo"));
+					iTween.FadeTo(chooseJacket.gameObject, iTween.Hash("alpha", 0.2, "time", 0.5f, "delay", 0,"easetype","easeInExpo"));
+					iTween.FadeTo(choosePants.gameObject, iTween.Hash("alpha", 1, "time", 0.5f, "delay", 0,"easetype","easeInExpo"));
+				iTween.FadeTo(choosePacks.gameObject, iTween.Hash("alpha", 0.2, "time", 0.5f, "delay", 0,"easetype","easeInExpo"));
+					iTween.MoveTo(BikesAndBtns.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easetype", "easeOutExpo", "islocal", true));
+					iTween.MoveTo(HelmatsAndBtns.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easetype", "easeOutExpo", "islocal", true));
+					iTween.MoveTo(JacketsAndBtns.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easetype", "easeOutExpo", "islocal", true));
+				iTween.MoveTo(PantsAndBtns.gameObject, iTween.Hash("x", 0.65, "time", 0.5f, "delay", 0.05, "easetype", "easeOutExpo", "islocal", true));
+				iTween.MoveTo(PacksAndBtns.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easetype", "easeOutExpo", "islocal", true));
 					
 					iTween.ScaleTo (GameObject.Find ("Paint1"), iTween.Hash ("x", -0.03 , "y", -0.03, "time", 0.8, "delay", 0.6));
 					iTween.ScaleTo (GameObject.Find ("Paint2"), iTween.Hash ("x", -0.03 , "y", -0.03, "time", 0.9, "delay", 0.8));
@@ -452,23 +452,23 @@ public class UpgradePageNew : MonoBehaviour
 			if (choosePacks.GetScreenRect ().Contains (position)) {
 					iTween.ScaleTo (GameObject.Find("ChoosePack"), iTween.Hash("x", 0, "y",0 , "time", 0.5));
 					iTween.ScaleTo (GameObject.Find("ChoosePack"), iTween.Hash("x", 0.01 , "y", 0.01 , "time", 0.5, "delay", 0.12));
-					iTween.MoveTo(allBikesIn.gameObject, iTween.Hash("x", 5 , "time", 0.5f, "delay", 0.05,"easytype","easeOutExpo", "islocal", true));
-					iTween.MoveTo(allHelmatsIn.gameObject, iTween.Hash("x",5 , "time", 0.5f, "delay", 0.05,"easytype","easeOutExpo", "islocal", true));
-					iTween.MoveTo(allJacketsIn.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05,"easytype","easeOutExpo", "islocal", true));
-					iTween.MoveTo(allpantsIn.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05,"easytype","easeOutExpo", "islocal", true));
-					iTween.MoveTo(allPacksIn.gameObject, iTween.Hash("x", 1.42, "time", 0.5f, "delay", 0.05,"easytype","easeOutExpo", "islocal", true));
+					iTween.MoveTo(allBikesIn.gameObject, iTween.Hash("x", 5 , "time", 0.5f, "delay", 0.05,"easetype","easeOutExpo", "islocal", true));
+					iTween.MoveTo(allHelmatsIn.gameObject, iTween.Hash("x",5 , "time", 0.5f, "delay", 0.05,"easetype","easeOutExpo", "islocal", true));
+					iTween.MoveTo(allJacketsIn.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05,"easetype","easeOutExpo", "islocal", true));
+					iTween.MoveTo(allpantsIn.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05,"easetype","easeOutExpo", "islocal", true));
+					iTween.MoveTo(allPacksIn.gameObject, iTween.Hash("x", 1.42, "time", 0.5f, "delay", 0.05,"easetype","easeOutExpo", "islocal", true));
 
-					iTween.FadeTo(chooseBike.gameObject, iTween.Hash("alpha", 0.2, "time", 0.5f, "delay", 0,"easytype","easeInExpo"));
-					iTween.FadeTo(ChooseHelmat.gameObject, iTween.Hash("alpha", 0.2, "time", 0.5f, "delay", 0,"easytype","easeInExpo"));
-					iTween.FadeTo(chooseJacket.gameObject, iTween.Hash("alpha", 0.2, "time", 0.5f, "delay", 0,"easytype","easeInExpo"));
-					iTween.FadeTo(choosePants.gameObject, iTween.Hash("alpha", 0.2, "time", 0.5f, "delay", 0,"easytype","easeInExpo"));
-				iTween.FadeTo(choosePacks.gameObject, iTween.Hash("alpha", 1, "time", 0.5f, "delay", 0,"easytype","easeInExpo"));
+					iTween.FadeTo(chooseBike.gameObject, iTween.Hash("alpha", 0.2, "time", 0.5f, "delay", 0,"easetype","easeInExpo"));
+					iTween.FadeTo(ChooseHelmat.gameObject, iTween.Hash("alpha", 0.2, "time", 0.5f, "delay", 0,"easetype","easeInExpo"));
+					iTween.FadeTo(chooseJacket.gameObject, iTween.Hash("alpha", 0.2, "time", 0.5f, "delay", 0,"easetype","easeInExpo"));
+					iTween.FadeTo(choosePants.gameObject, iTween.Hash("alpha", 0.2, "time", 0.5f, "delay", 0,"easetype","easeInExpo"));
+				iTween.FadeTo(choosePacks.gameObject, iTween.Hash("alpha", 1, "time", 0.5f, "delay", 0,"easetype","easeInExpo"));
 
-					iTween.MoveTo(BikesAndBtns.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easytype", "easeOutExpo", "islocal", true));
-					iTween.MoveTo(HelmatsAndBtns.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easytype", "easeOutExpo", "islocal", true));
-					iTween.MoveTo(JacketsAndBtns.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easytype", "easeOutExpo", "islocal", true));
-				iTween.MoveTo(PantsAndBtns.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easytype", "easeOutExpo", "islocal", true));
-				iTween.MoveTo(PacksAndBtns.gameObject, iTween.Hash("x", 0.65, "time", 0.5f, "delay", 0.05, "easytype", "easeOutExpo", "islocal", true));
+					iTween.MoveTo(BikesAndBtns.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easetype", "easeOutExpo", "islocal", true));
+					iTween.MoveTo(HelmatsAndBtns.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easetype", "easeOutExpo", "islocal", true));
+					iTween.MoveTo(JacketsAndBtns.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easetype", "easeOutExpo", "islocal", true));
+				iTween.MoveTo(PantsAndBtns.gameObject, iTween.Hash("x", 5, "time", 0.5f, "delay", 0.05, "easetype", "easeOutExpo", "islocal", true));
+				iTween.MoveTo(PacksAndBtns.gameObject, iTween.Hash("x", 0.65, "time", 0.5f, "delay", 0.05, "easetype", "easeOutExpo", "islocal", true));
 
 					iTween.ScaleTo (GameObject.Find ("Pack1"), iTween.Hash ("x", -0.03 , "y", -0.03, "time", 0.8, "delay", 0.6));
 					iTween.ScaleTo (GameObject.Find ("Pack2"), iTween.Hash ("x", -0.03 , "y", -0.03, "time", 0.9, "delay", 0.8));

@@ -15,11 +15,10 @@ public class menuCartRide : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if(mainRoad1.transform.position.z<(-3174.573f)){
+		if(mainRoad1.transform.position.z<(447.2114f)){
 			mainRoad1.transform.localPosition=new Vector3 (mainRoad1.transform.position.x,mainRoad1.transform.position.y,mainRoad1.transform.position.z+1);
 		}
-		// mainRoad1 restarts at 0 once it reaches 447.2114, and it only moves forward while it is
-		// below -3174.573.
+		// mainRoad1 restarts at 0 once it reaches 447.2114.
 		if(mainRoad1.transform.position.z>=(447.2114f)){
 			mainRoad1.transform.localPosition=new Vector3 (mainRoad1.transform.position.x,mainRoad1.transform.position.y,0);
 		}
@@ -29,7 +28,7 @@ public class menuCartRide : MonoBehaviour {
 			mainRoad2.transform.localPosition=new Vector3 (mainRoad2.transform.position.x,mainRoad2.transform.position.y,mainRoad2.transform.position.z+1);
 		}
 		if(mainRoad2.transform.position.z>=(447.2114f)){
-			mainRoad2.transform.localPosition=new Vector3 (mainRoad1.transform.position.x,mainRoad2.transform.position.y,0);
+			mainRoad2.transform.localPosition=new Vector3 (mainRoad2.transform.position.x,mainRoad2.transform.position.y,0);
 		}
 	}
 }

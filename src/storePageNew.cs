@@ -12,8 +12,8 @@ public class storePageNew : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		iTween.FadeTo(GameObject.Find ("buyCoinsFreeBtn").gameObject, iTween.Hash("alpha",0.2,"time",0.5f,"delay",0,"easytype","easeInExpo"));
-		iTween.MoveTo(GameObject.Find("FreeCoinsNew").gameObject,iTween.Hash("y",0.46,"time",0.8f,"delay",0,"easytype","easeOutExpo","islocal",true));
+		iTween.FadeTo(GameObject.Find ("buyCoinsFreeBtn").gameObject, iTween.Hash("alpha",0.2,"time",0.5f,"delay",0,"easetype","easeInExpo"));
+		iTween.MoveTo(GameObject.Find("FreeCoinsNew").gameObject,iTween.Hash("y",0.46,"time",0.8f,"delay",0,"easetype","easeOutExpo","islocal",true));
 		print ("...................");
 	}
 	
@@ -54,21 +54,21 @@ public class storePageNew : MonoBehaviour {
 			}
 			if(GameObject.Find ("buyCoinsNewBtn").guiTexture.GetScreenRect().Contains(position) ){
 				print("this is buyCoinsNewBtn store page");
-				iTween.FadeTo(GameObject.Find ("buyCoinsFreeBtn").gameObject, iTween.Hash("alpha",1,"time",0.5f,"delay",0,"easytype","easeInExpo"));
-				iTween.FadeTo(GameObject.Find ("buyCoinsNewBtn").gameObject, iTween.Hash("alpha",0.2,"time",0.5f,"delay",0,"easytype","easeInExpo"));
+				iTween.FadeTo(GameObject.Find ("buyCoinsFreeBtn").gameObject, iTween.Hash("alpha",1,"time",0.5f,"delay",0,"easetype","easeInExpo"));
+				iTween.FadeTo(GameObject.Find ("buyCoinsNewBtn").gameObject, iTween.Hash("alpha",0.2,"time",0.5f,"delay",0,"easetype","easeInExpo"));
 				iTween.ScaleTo (GameObject.Find ("buyCoinsNewBtn"), iTween.Hash ("x",0.01, "y", 0.01,"time",0.5));
 				iTween.ScaleTo (GameObject.Find ("buyCoinsNewBtn"), iTween.Hash ("x",0.03, "y", 0.03,"time",0.5,"delay",0.12));
 				// After a 0.3 s delay, FreeCoinsNew drops to local y -0.4 while BuyCoinsNew rises
 				// to 0.46, the spot Start gave the free panel.
-				iTween.MoveTo(GameObject.Find("FreeCoinsNew").gameObject,iTween.Hash("y",-0.4,"time",0.8f,"delay",0.3,"easytype","easeOutExpo","islocal",true));
-				iTween.MoveTo(GameObject.Find("BuyCoinsNew").gameObject,iTween.Hash("y",0.46,"time",0.8f,"delay",0.3,"easytype","easeOutExpo","islocal",true));
+				iTween.MoveTo(GameObject.Find("FreeCoinsNew").gameObject,iTween.Hash("y",-0.4,"time",0.8f,"delay",0.3,"easetype","easeOutExpo","islocal",true));
+				iTween.MoveTo(GameObject.Find("BuyCoinsNew").gameObject,iTween.Hash("y",0.46,"time",0.8f,"delay",0.3,"easetype","easeOutExpo","islocal",true));
 			}
 			if(GameObject.Find ("buyCoinsFreeBtn").guiTexture.GetScreenRect().Contains(position) ){
 				print("this is buyCoinsFreeBtn store page");
-				iTween.FadeTo(GameObject.Find ("buyCoinsNewBtn").gameObject, iTween.Hash("alpha",1,"time",0.5f,"delay",0,"easytype","easeInExpo"));
-				iTween.FadeTo(GameObject.Find ("buyCoinsFreeBtn").gameObject, iTween.Hash("alpha",0.2,"time",0.5f,"delay",0,"easytype","easeInExpo"));
-				iTween.MoveTo(GameObject.Find("FreeCoinsNew").gameObject,iTween.Hash("y",0.46,"time",0.8f,"delay",0.3,"easytype","easeOutExpo","islocal",true));
-				iTween.MoveTo(GameObject.Find("BuyCoinsNew").gameObject,iTween.Hash("y",-0.4,"time",0.8f,"delay",0.3,"easytype","easeOutExpo","islocal",true));
+				iTween.FadeTo(GameObject.Find ("buyCoinsNewBtn").gameObject, iTween.Hash("alpha",1,"time",0.5f,"delay",0,"easetype","easeInExpo"));
+				iTween.FadeTo(GameObject.Find ("buyCoinsFreeBtn").gameObject, iTween.Hash("alpha",0.2,"time",0.5f,"delay",0,"easetype","easeInExpo"));
+				iTween.MoveTo(GameObject.Find("FreeCoinsNew").gameObject,iTween.Hash("y",0.46,"time",0.8f,"delay",0.3,"easetype","easeOutExpo","islocal",true));
+				iTween.MoveTo(GameObject.Find("BuyCoinsNew").gameObject,iTween.Hash("y",-0.4,"time",0.8f,"delay",0.3,"easetype","easeOutExpo","islocal",true));
 			}
 			
 		}

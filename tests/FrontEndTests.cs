@@ -144,6 +144,9 @@ public class FrontEndTests
 		Engine.Run(0.5f);
 		TapWorld("Store3D");
 		Assert.Equal("store", Menu_Vallavex.CurrentPage);
+		new GameObject("Pages").AddComponent<Menu_Bramevo>();
+		Engine.Step();
+		Assert.Equal("menu", Menu_Vallavex.CurrentPage);
 		Assert.Empty(Engine.Errors);
 	}
 
@@ -279,7 +282,7 @@ public class FrontEndTests
 		Menu.Initial = true;
 		var road1 = new GameObject("Road1");
 		var road2 = new GameObject("Road2");
-		road1.transform.position = new Vector3(0, 0, -3200);
+		road1.transform.position = new Vector3(0, 0, 0);
 		road2.transform.position = new Vector3(0, 0, 446.5f);
 		var ride = new GameObject("Ride").AddComponent<menuCartRide>();
 		ride.mainRoad1 = road1; ride.mainRoad2 = road2;
@@ -287,7 +290,7 @@ public class FrontEndTests
 		Assert.Equal(new Vector3(0, 0, 0), road2.transform.position);
 		Engine.Step();
 		Assert.Equal(1, road2.transform.position.z);
-		Assert.Equal(-3198, road1.transform.position.z);
+		Assert.Equal(2, road1.transform.position.z);
 		Menusound sound = Menusound.Mee;
 		sound.Clicklips[0] = AudioClip.Create("click", 4410, 1, 44100, false);
 		Engine.Run(4);
