@@ -10,14 +10,14 @@ public class ArrowPanelAnimation : MonoBehaviour
 	
 void FixedUpdate()
 {
-		offset = Time.time * AnimationSpeed;
+		offset = Time.time * AnimationSpeed % 10;
 		
 		if(front){
 			if(backward){
 				offset = offset * -1;
 			}
 			
-			renderer.materials[indexValue].mainTextureOffset=new Vector2(renderer.material.mainTextureOffset.x,offset);
+			renderer.materials[indexValue].mainTextureOffset=new Vector2(renderer.materials[indexValue].mainTextureOffset.x,offset);
 			if(offset >= 10 || offset <= -10)
 			{
 				offset = 0;
@@ -28,7 +28,7 @@ void FixedUpdate()
 				offset = offset * -1;
 			}
 			
-			renderer.materials[indexValue].mainTextureOffset=new Vector2(offset,renderer.material.mainTextureOffset.y);
+			renderer.materials[indexValue].mainTextureOffset=new Vector2(offset,renderer.materials[indexValue].mainTextureOffset.y);
 			if(offset >= 10 || offset <= -10)
 			{
 				offset = 0;

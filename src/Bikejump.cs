@@ -18,7 +18,7 @@ public class Bikejump : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 	
-		if(isjump)
+		if(isjump && obj.rigidbody)
 		{
 			obj.rigidbody.AddForce(Vector3.up*2000f);		
 		}

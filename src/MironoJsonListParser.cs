@@ -175,7 +175,7 @@ public class MironoJsonListParser : MonoBehaviour {
 					
 						binForm.Serialize(memStr, _saveMe);
 					
-						return  Convert.ToBase64String (memStr.GetBuffer());
+						return  Convert.ToBase64String (memStr.ToArray());
 					}
 					
 					public static  T StrToObject<T>(string _data) where T:class

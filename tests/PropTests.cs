@@ -87,6 +87,9 @@ public class PropTests
 		float v = body.velocity.y;
 		Engine.Run(0.5f);
 		Assert.Equal(v, body.velocity.y);
+		Hit(pad, Body("Ground"));
+		Engine.Step();
+		Assert.Empty(Engine.Errors);
 	}
 
 	[Fact]
@@ -145,7 +148,7 @@ public class PropTests
 		Engine.Run(0.6f);
 		Assert.False(flash.child.activeSelf);
 		Assert.Equal(0.35f, blink.guiTexture.color.a, 2);
-		Assert.Equal(0.75f, ping.transform.localScale.z, 1);
+		Assert.Equal(0.06f, ping.transform.localScale.z, 2);
 		Engine.Run(1);
 		Assert.Equal(1, blink.guiTexture.color.a, 2);
 		Engine.Run(1);
