@@ -129,10 +129,9 @@ public class Levelcompletenew : MonoBehaviour {
 		PlayerPrefs.SetInt(gameEnum.Earnedcash, PlayerPrefs.GetInt(gameEnum.Earnedcash) + scoretoassign);
 		
 		levelscore = Uihitcontroller.Finalscore;
-		float val = 0;
-		Uihitcontroller.Finalscore = val;
-		Uihitcontroller.Stuntscore = val;
-		Uihitcontroller.Addedscore = val;
+		Uihitcontroller.Finalscore = 0;
+		Uihitcontroller.Stuntscore = 0;
+		Uihitcontroller.Addedscore = 0;
 	}
 	
 	private void showAdDelay()

@@ -112,13 +112,7 @@ public class Leveltarget : MonoBehaviour {
 		
 		foreach(Transform child in GameObject.Find("Controls").transform)
 		{
-			var sizerect=child.guiTexture.pixelInset;
-			var value1=sizerect.width;
-			
-			var sizerect2=child.guiTexture.pixelInset;
-			var value2=sizerect2.height;
-			
-			Guitexscale.buttoncalculations(value1,value2,1280,720);
+			Guitexscale.buttoncalculations(child.guiTexture.pixelInset.width,child.guiTexture.pixelInset.height,1280,720);
 			
 			child.guiTexture.pixelInset=new Rect(0,0,Screen.width/Guitexscale.ydashval,Screen.width/Guitexscale.zval);
 			

@@ -57,10 +57,9 @@ public class Menu : MonoBehaviour {
 		
 		Time.timeScale=1;
 		Uihitcontroller.Showtargetcount=0;
-		float zero = 0;
-		Uihitcontroller.Finalscore=zero;
-		Uihitcontroller.Stuntscore=zero;
-		Uihitcontroller.Addedscore=zero;
+		Uihitcontroller.Finalscore=0;
+		Uihitcontroller.Stuntscore=0;
+		Uihitcontroller.Addedscore=0;
 		SmoothFollowCs.Skiponceclicked=false;                                                                                           
 		Levelnumber =1;
 		levelcount =0;
@@ -558,11 +557,11 @@ public class Menu : MonoBehaviour {
 		}
 		for(int i=0;i<9;i++)
 		{
-			string Bikesunlock = PlayerPrefs.GetString(gameEnum.Bikesunlocked).ToString();
-			string Helmetsunlock =PlayerPrefs.GetString(gameEnum.Helmetsunlocked).ToString();
-			string Packsunlock = PlayerPrefs.GetString(gameEnum.Packsunlocked).ToString();
-			string Jerseysunlock =PlayerPrefs.GetString(gameEnum.Jerseyunlocked).ToString();
-			string Trouserunlock =PlayerPrefs.GetString(gameEnum.Trouserunlocked).ToString();
+			string Bikesunlock = PlayerPrefs.GetString(gameEnum.Bikesunlocked);
+			string Helmetsunlock =PlayerPrefs.GetString(gameEnum.Helmetsunlocked);
+			string Packsunlock = PlayerPrefs.GetString(gameEnum.Packsunlocked);
+			string Jerseysunlock =PlayerPrefs.GetString(gameEnum.Jerseyunlocked);
+			string Trouserunlock =PlayerPrefs.GetString(gameEnum.Trouserunlocked);
 			char temp = Bikesunlock[i];
 			char tempp = Helmetsunlock[i];
 			char temppp = Packsunlock[i];

@@ -546,7 +546,7 @@ public class Menu_Vallavex : MonoBehaviour
         
         print("remainingTime" + remainingTime + " dailyTime" + dailyTime + " curretHour" + currentHour);
         if(remainingTime > 1)
-        dailyTimerText.text = "Wait " +  remainingTime + " Hr's".ToString();
+        dailyTimerText.text = "Wait " +  remainingTime + " Hr's";
         remainingMinutes =  PlayerPrefs.GetInt("dailyMinute")-System.DateTime.Now.Minute;
         remainingDay = PlayerPrefs.GetInt("dailyDay") - System.DateTime.Now.Day;
     }

@@ -29,7 +29,7 @@ public class SelectLevelNew : MonoBehaviour {
 		 
 	void Update () {
 		if (Input.GetMouseButtonDown (0)) {
-			BtnClicks ((Vector2)Input.mousePosition);
+			BtnClicks (Input.mousePosition);
 		}
 	}
 

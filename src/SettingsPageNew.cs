@@ -10,7 +10,7 @@ public class SettingsPageNew : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		if (Input.GetMouseButtonDown (0)) {
-			BtnClicks ((Vector2)Input.mousePosition);
+			BtnClicks (Input.mousePosition);
 		}
 	}
 

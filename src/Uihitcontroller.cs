@@ -162,10 +162,9 @@ public class Uihitcontroller : MonoBehaviour {
 			Resetlevel();
 			Application.LoadLevel(Application.loadedLevelName);
 			//added score
-			float tempp=0;
-			Finalscore=tempp;
-			Stuntscore=tempp;
-			Addedscore=tempp;
+			Finalscore=0;
+			Stuntscore=0;
+			Addedscore=0;
 		}
 		else if(Hitname=="Home")
 		{

@@ -9,9 +9,8 @@ public class trimspace : MonoBehaviour {
 		chartrim[0]=' ';
 
 		Str1=Str1.Replace(" ",string.Empty);
-		string	Str33=Str1;
 
-		print(string.Empty+Str33);
+		print(string.Empty+Str1);
 	}
 	
 	// Update is called once per frame
