@@ -17,7 +17,7 @@ public class Grouprotater : MonoBehaviour {
 	GameObject childcircle;
 	// Use this for initialization
 	void Start () {
-		childcircle=(((Group1.transform.FindChild("Circle")).transform.FindChild("circleround")).gameObject);
+		childcircle=Group1.transform.FindChild("Circle").FindChild("circleround").gameObject;
 	}
 	void OnTriggerEnter(Collider col){
 		// A kinematic parent means the first stage has not started yet, so that stage runs only
@@ -26,7 +26,7 @@ public class Grouprotater : MonoBehaviour {
 			if(col.gameObject.tag=="Frontwheel" || col.gameObject.tag=="Rearwheel"){
 				iTween.RotateTo(Rotateobject,iTween.Hash(Axis,Rotvalue,"time",Timetofinish,"easeType","easeInExpo"));
 				Rotaterparent.rigidbody.isKinematic=false;
-				(Diablecollidergrp.transform.collider).enabled=false;
+				Diablecollidergrp.collider.enabled=false;
 				print (" nop fo time");
 			}
 		}

@@ -161,7 +161,7 @@ public class Leveltarget : MonoBehaviour {
 	
 	void Update () {
 
-		if((Application.loadedLevelName).Substring(5)=="1")
+		if(Application.loadedLevelName.Substring(5)=="1")
 		{
 		if(Introcam.isskiped)
 		{

@@ -244,16 +244,16 @@ public class Uihitcontroller : MonoBehaviour {
 			// The finish text snaps to x 10, bounces in to 4.5, slides back to 10 at two seconds
 			// and jumps to -15 at three.
 			iTween.MoveTo(Finishtexts,iTween.Hash("x",10,"time",0,"delay",0,"easetype","easeoutcubic"));
-			iTween.MoveTo(Finishtexts,iTween.Hash("x",4.5,"time",(0.5f),"delay",(0),"easetype","easeOutelastic"));
-			iTween.MoveTo(Finishtexts,iTween.Hash("x",10,"time",(0.05f),"delay",(2),"easetype","easeoutcubic"));
-			iTween.MoveTo(Finishtexts,iTween.Hash("x",-15,"time",(0),"delay",(3),"easetype","easeoutelastic"));
-			iTween.MoveTo(Stuntscoreobj,iTween.Hash("x",5.5,"time",(0.5f),"delay",(0),"easetype","easeOutelastic"));
+			iTween.MoveTo(Finishtexts,iTween.Hash("x",4.5,"time",0.5f,"delay",0,"easetype","easeOutelastic"));
+			iTween.MoveTo(Finishtexts,iTween.Hash("x",10,"time",0.05f,"delay",2,"easetype","easeoutcubic"));
+			iTween.MoveTo(Finishtexts,iTween.Hash("x",-15,"time",0,"delay",3,"easetype","easeoutelastic"));
+			iTween.MoveTo(Stuntscoreobj,iTween.Hash("x",5.5,"time",0.5f,"delay",0,"easetype","easeOutelastic"));
 			// Counts the shown value from the old stunt score up to the final score over 1.25
 			// seconds through tweenOnUpdateCallBack.
 			iTween.ValueTo(this.gameObject,iTween.Hash("from",Stuntscore,"to",Finalscore,"time",1.25f,"onupdatetarget",this.gameObject,"onupdate","tweenOnUpdateCallBack","easetype",iTween.EaseType.easeOutQuad));
 			Stuntscoreobj.GetComponent<TextMesh>().text="";
-			iTween.MoveTo(Stuntscoreobj,iTween.Hash("x",-15,"time",(0.25f),"delay",(2),"easetype","easeoutcubic"));
-			iTween.MoveTo(Stuntscoreobj,iTween.Hash("x",10,"time",(0),"delay",(3),"easetype","easeInExpo"));
+			iTween.MoveTo(Stuntscoreobj,iTween.Hash("x",-15,"time",0.25f,"delay",2,"easetype","easeoutcubic"));
+			iTween.MoveTo(Stuntscoreobj,iTween.Hash("x",10,"time",0,"delay",3,"easetype","easeInExpo"));
 			// Clears the text at three seconds, when the slide-out tweens above have finished.
 			Invoke("Disabletext",3f);
 			Isshowing=true;
@@ -263,10 +263,10 @@ public class Uihitcontroller : MonoBehaviour {
 	public void Finishwheeling(){
 		Enabletext();
 		iTween.MoveTo(Finishtexts,iTween.Hash("x",-6.5,"time",0.5,"delay",0,"easetype","easeOutelastic"));
-		iTween.MoveTo(Finishtexts,iTween.Hash("x",10,"time",0.25,"delay",(2),"easetype","easeoutcubic"));
-		iTween.MoveTo(Finishtexts,iTween.Hash("x",-15,"time",(0f),"delay",(3),"easetype","easeInExpo"));
-		iTween.MoveTo(Stuntscoreobj,iTween.Hash("x",-15,"time",(0.25f),"delay",(2),"easetype","easeoutcubic"));
-		iTween.MoveTo(Stuntscoreobj,iTween.Hash("x",10,"time",(0),"delay",(3),"easetype","easeInExpo"));
+		iTween.MoveTo(Finishtexts,iTween.Hash("x",10,"time",0.25,"delay",2,"easetype","easeoutcubic"));
+		iTween.MoveTo(Finishtexts,iTween.Hash("x",-15,"time",0f,"delay",3,"easetype","easeInExpo"));
+		iTween.MoveTo(Stuntscoreobj,iTween.Hash("x",-15,"time",0.25f,"delay",2,"easetype","easeoutcubic"));
+		iTween.MoveTo(Stuntscoreobj,iTween.Hash("x",10,"time",0,"delay",3,"easetype","easeInExpo"));
 		Invoke("Disabletext",3f);
 		Isincrease=false;
 	}

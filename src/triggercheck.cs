@@ -34,7 +34,7 @@ public class triggercheck : MonoBehaviour {
 			// Only a finish reached without a crash disables the body trigger and clears
 			// istriggered 5 seconds later.
 			if(Motorcycle_Controller.crash==false){
-				(GameObject.Find("body trigger").GetComponent<BoxCollider>()).enabled=false;
+				GameObject.Find("body trigger").GetComponent<BoxCollider>().enabled=false;
 				StartCoroutine(waitactivetrigger(5f));
 			}
 		}
