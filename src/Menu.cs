@@ -562,12 +562,12 @@ public class Menu : MonoBehaviour {
 			string Packsunlock = PlayerPrefs.GetString(gameEnum.Packsunlocked);
 			string Jerseysunlock =PlayerPrefs.GetString(gameEnum.Jerseyunlocked);
 			string Trouserunlock =PlayerPrefs.GetString(gameEnum.Trouserunlocked);
-			char temp = Bikesunlock[i];
-			char tempp = Helmetsunlock[i];
-			char temppp = Packsunlock[i];
-			char temppack = Jerseysunlock[i];
-			char tempp4 = Trouserunlock[i];
-			if(temp=='0')
+			char bikestate = Bikesunlock[i];
+			char helmetstate = Helmetsunlock[i];
+			char packstate = Packsunlock[i];
+			char jerseystate = Jerseysunlock[i];
+			char trouserstate = Trouserunlock[i];
+			if(bikestate=='0')
 			{
 				iTween.FadeTo(GameObject.Find("Bike"+(i+1)).gameObject, iTween.Hash ("alpha", 0.2, "time", 0.15f,"delay",0f,"easetype","easeOutExpo"));
 			}
@@ -575,7 +575,7 @@ public class Menu : MonoBehaviour {
 			{
 				iTween.FadeTo(GameObject.Find("Bike"+(i+1)).gameObject, iTween.Hash ("alpha", 1, "time", 0.5f,"delay",0.5f,"easetype","easeOutExpo"));
 			}
-			if(tempp=='0')
+			if(helmetstate=='0')
 			{
 				iTween.FadeTo(GameObject.Find("Helmet"+(i+1)).gameObject, iTween.Hash ("alpha", 0.2, "time", 0.5f,"delay",0.5f,"easetype","easeOutExpo"));
 			}
@@ -583,7 +583,7 @@ public class Menu : MonoBehaviour {
 			{
 				iTween.FadeTo(GameObject.Find("Helmet"+(i+1)).gameObject, iTween.Hash ("alpha", 1, "time", 0.5f,"delay",0.5f,"easetype","easeOutExpo"));
 			}
-			if(temppp=='0')
+			if(packstate=='0')
 			{
 				iTween.FadeTo(GameObject.Find("Pack"+(i+1)).gameObject, iTween.Hash ("alpha", 0.2, "time", 0.5f,"delay",0.5f,"easetype","easeOutExpo"));
 			}
@@ -591,7 +591,7 @@ public class Menu : MonoBehaviour {
 			{
 				iTween.FadeTo(GameObject.Find("Pack"+(i+1)).gameObject, iTween.Hash ("alpha", 1, "time", 0.5f,"delay",0.5f,"easetype","easeOutExpo"));
 			}
-			if(temppack=='0')
+			if(jerseystate=='0')
 			{
 				iTween.FadeTo(GameObject.Find("Jacket"+(i+1)).gameObject, iTween.Hash ("alpha", 0.2, "time", 0.5f,"delay",0.5f,"easetype","easeOutExpo"));
 			}
@@ -599,7 +599,7 @@ public class Menu : MonoBehaviour {
 			{
 				iTween.FadeTo(GameObject.Find("Jacket"+(i+1)).gameObject, iTween.Hash ("alpha", 1, "time", 0.5f,"delay",0.5f,"easetype","easeOutExpo"));
 			}
-			if(tempp4=='0')
+			if(trouserstate=='0')
 			{
 				iTween.FadeTo(GameObject.Find("Paint"+(i+1)).gameObject, iTween.Hash ("alpha", 0.2, "time", 0.5f,"delay",0.5f,"easetype","easeOutExpo"));
 			}

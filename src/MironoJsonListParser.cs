@@ -50,18 +50,18 @@ public class MironoJsonListParser : MonoBehaviour {
 		mee.StartCoroutine(mee.getTopLevelsList(0));
 	}
 	
-	IEnumerator getTopLevelsList(int nm) {
+	IEnumerator getTopLevelsList(int batch) {
 		Debug.Log("balatm Loading Data from php");
 
 
    
-			string strr="http://levels.example/stuntman3d/list_new.php?need="+nm;
-        WWW downloader = new WWW(strr);
+			string url="http://levels.example/stuntman3d/list_new.php?need="+batch;
+        WWW downloader = new WWW(url);
 
      
 			
 			
-					print("loading list w8.."+strr);
+					print("loading list w8.."+url);
 			
 			
         yield return downloader;
@@ -80,13 +80,13 @@ public class MironoJsonListParser : MonoBehaviour {
 			{
 				Debug.Log("Succesfully created JSONObject"+jsonObject.ToString());	
 
-				JSONArray jj = jsonObject.GetArray("alldata");
-				if(jj!=null && nm==0) AllUserLevelsList.Clear();
-				if(jj!=null)
-				for(int i=0;i<jj.Length;i++)
+				JSONArray alldata = jsonObject.GetArray("alldata");
+				if(alldata!=null && batch==0) AllUserLevelsList.Clear();
+				if(alldata!=null)
+				for(int i=0;i<alldata.Length;i++)
 				{
 					LVO templv = new LVO();
-					JSONObject tempJobj = jj[i].Obj;
+					JSONObject tempJobj = alldata[i].Obj;
 
 					templv.uname = tempJobj.GetString("uname");
 					templv.levelname = tempJobj.GetString("levelname");

@@ -3,7 +3,7 @@ using UnityEngine;
 public class fittext : MonoBehaviour
 {
 	 
-	GUITexture aa;
+	GUITexture fitted;
 	// Use this for initialization
 
 	void Start ()
@@ -13,7 +13,7 @@ public class fittext : MonoBehaviour
 				name += "a_"+transform.parent.name;
 			}
 		}
-		aa = Guitexscale.FindAndFit(name);
+		fitted = Guitexscale.FindAndFit(name);
 	}
 	 
 }

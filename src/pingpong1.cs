@@ -1,7 +1,7 @@
 /*
- * Pulses every child's scale. Fun1 grows the children to Max at full alpha, and 0.75 s later Fun2
- * shrinks them to Min and schedules Fun1 again, so the two call each other in a loop. Enableanim
- * starts this loop and sets Diableanim to run 5 s later.
+ * Pulses every child's scale. Grow scales the children up to Max at full alpha, and 0.75 s later
+ * Shrink scales them down to Min and schedules Grow again, so the two call each other in a loop.
+ * Enableanim starts this loop and sets Diableanim to run 5 s later.
  */
 using UnityEngine;
 
@@ -30,7 +30,7 @@ public class pingpong1 : MonoBehaviour {
 
 	public void Enableanim()
 	{
-		Fun1();
+		Grow();
 		Invoke("Diableanim",5);
 
 	}
@@ -38,7 +38,7 @@ public class pingpong1 : MonoBehaviour {
 	public void Diableanim()
 	{
 		// CancelInvoke with no arguments cancels every pending Invoke on this behaviour, including
-		// the scheduled Fun1 or Fun2, which stops the loop.
+		// the scheduled Grow or Shrink, which stops the loop.
 		CancelInvoke();
 
 		foreach (Transform child in transform)
@@ -55,7 +55,7 @@ public class pingpong1 : MonoBehaviour {
 
 
 
-	void Fun1()
+	void Grow()
 	{
 	foreach (Transform child in transform) {
 
@@ -66,12 +66,12 @@ public class pingpong1 : MonoBehaviour {
 	
 		// 0.75 s equals the 0.25 s delay plus the 0.5 s tween, so the next phase starts as this
 		// one ends.
-		Invoke("Fun2",0.75f);
+		Invoke("Shrink",0.75f);
 	
 	
 	}
 
-	void Fun2()
+	void Shrink()
 	{
 		foreach (Transform child in transform)
 		{
@@ -80,7 +80,7 @@ public class pingpong1 : MonoBehaviour {
 			
 		}
 		
-		Invoke("Fun1",0.75f);
+		Invoke("Grow",0.75f);
 		
 		
 	}
