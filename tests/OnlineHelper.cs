@@ -9,7 +9,7 @@ using System.Threading.Tasks;
 using UnityEngine;
 
 /// <summary>
-/// Part D's shared test code: the levels server stand-in, reached by the engine's WWW through
+/// The online tests' shared code: the levels server stand-in, reached by the engine's WWW through
 /// http_proxy; frames pumped while downloads run; a main camera.
 /// </summary>
 static class Online

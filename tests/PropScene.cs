@@ -4,7 +4,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Scene pieces of part C (props, obstacles, fitting, sound), built as a level would hold them.</summary>
+/// <summary>Scene pieces of the props, obstacles, fitting and sound, built as a level would hold them.</summary>
 static class Props
 {
 	static readonly List<GameObject> all = new List<GameObject>();
@@ -76,7 +76,7 @@ static class Props
 	}
 }
 
-/// <summary>Part C1: the tween obstacles, each waiting for a wheel.</summary>
+/// <summary>The tween obstacles, each waiting for a wheel.</summary>
 class Tweeners
 {
 	public Collider front = Props.Body("Wheel", "Frontwheel"), rear = Props.Body("Backwheel", "Rearwheel");
@@ -112,7 +112,7 @@ class Tweeners
 	}
 }
 
-/// <summary>Part C2: the obstacles that fall or break when the bike touches them.</summary>
+/// <summary>The obstacles that fall or break when the bike touches them.</summary>
 class Physicals
 {
 	public Collider front = Props.Body("Frontwheel", "Frontwheel"), rear = Props.Body("Rearwheel", "Rearwheel");

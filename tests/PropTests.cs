@@ -5,7 +5,7 @@ using static Props;
 public class PropTests
 {
 	[Fact]
-	public void C1_WheelsSetTheTweenObstaclesGoing()
+	public void WheelsSetTheTweenObstaclesGoing()
 	{
 		Props.Reset();
 		var s = new Tweeners();
@@ -28,7 +28,7 @@ public class PropTests
 	}
 
 	[Fact]
-	public void C2_PhysicsObstaclesFallOrBreakOnContact()
+	public void PhysicsObstaclesFallOrBreakOnContact()
 	{
 		Props.Reset();
 		var p = new Physicals();
@@ -56,7 +56,7 @@ public class PropTests
 	}
 
 	[Fact]
-	public void C2_JumpPadCubeAndGearMoveTheirBodies()
+	public void JumpPadCubeAndGearMoveTheirBodies()
 	{
 		Props.Reset();
 		var pad = Add<Bikejump>();
@@ -93,7 +93,7 @@ public class PropTests
 	}
 
 	[Fact]
-	public void C3_SpinnersScrollersAndSceneryMoveEachFrame()
+	public void SpinnersScrollersAndSceneryMoveEachFrame()
 	{
 		Props.Reset();
 		var r = Add<rot>();
@@ -119,7 +119,7 @@ public class PropTests
 	}
 
 	[Fact]
-	public void C3_FlashersBlinkersAndPulsesKeepTime()
+	public void FlashersBlinkersAndPulsesKeepTime()
 	{
 		Props.Reset();
 		var flash = Add<flashobstacle>();
@@ -168,7 +168,7 @@ public class PropTests
 	}
 
 	[Fact]
-	public void C4_FittersSizeTexturesByTheScreenWidth()
+	public void FittersSizeTexturesByTheScreenWidth()
 	{
 		Props.Reset();
 		Screen.width = 1920; Screen.height = 1080;
@@ -192,7 +192,7 @@ public class PropTests
 	}
 
 	[Fact]
-	public void C5_SoundmanagerAndEditorSoundPlayTheirClips()
+	public void SoundmanagerAndEditorSoundPlayTheirClips()
 	{
 		Props.Reset();
 		SmoothFollowCs.Isintro = true;
