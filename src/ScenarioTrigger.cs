@@ -1,7 +1,4 @@
 using UnityEngine;
 
 public class ScenarioTrigger : MonoBehaviour {
-	public ScenarioTrigger()
-	{
-	}
 }
